@@ -264,7 +264,7 @@ namespace Mellelix.DataObjects
         // Optional fields, a missing CustomField and any other column always pass.
         if (columnName == "Value" && CustomField != null && CustomField.IsRequired)
         {
-          if (CustomField.FieldType == CustomFieldType.CFTString)
+          if (CustomField.FieldType == CustomFieldType.Text)
           {
             // Empty or whitespace-only text counts as missing.
             if (string.IsNullOrWhiteSpace(Value))
@@ -273,7 +273,7 @@ namespace Mellelix.DataObjects
               IsValid = false;
             }
           }
-          else if (CustomField.FieldType == CustomFieldType.CFTDateTime)
+          else if (CustomField.FieldType == CustomFieldType.Date)
           {
             // Dates on or outside the global minimum and maximum bounds count as missing; both
             // ends are excluded.

@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Runtime.Serialization;
 using Mellelix.CommonUtilities;
 using System.Data.SqlClient;
-using Mellelix.DataObjects.Database;
 using Mellelix.DataObjects.Helpers;
 using System.ComponentModel.DataAnnotations;
 

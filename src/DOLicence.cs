@@ -8,6 +8,7 @@ using System.Xml;
 using Mellelix.CommonUtilities;
 using Mellelix.CommonUtilities.Cryptography;
 using Mellelix.CommonUtilities.Exceptions;
+using System.Security;
 using System.Linq.Expressions;
 using Mellelix.DataObjects.Helpers;
 
@@ -854,7 +855,7 @@ namespace Mellelix.DataObjects
                 Version lastKnownSoftwareVersion = null;
                 // If the element is missing or unparseable, the fallback is major.0. For example,
                 // SoftwareVersion 5 gives 5.0.
-                if (!Version.TryParse(GetSingleNodeValue(xmlDoc, "LastKnownSoftwareVersion"), out lastKnownSoftwareVersion))
+                if (!System.Version.TryParse(GetSingleNodeValue(xmlDoc, "LastKnownSoftwareVersion"), out lastKnownSoftwareVersion))
                 {
                     //for backwards compatibility 
                     lastKnownSoftwareVersion = new Version(SoftwareVersion, 0);

@@ -4,9 +4,7 @@ using System.Linq.Expressions;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using System.Reflection;
-using Mellelix.DataObjects.ValidationRules;
 using Mellelix.DataObjects.Helpers;
-using Mellelix.CommonUtilities.WPF.Enumerations;
 
 namespace Mellelix.DataObjects.Abstract
 {

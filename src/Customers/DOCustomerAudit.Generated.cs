@@ -6,15 +6,8 @@ namespace Mellelix.DataObjects.Customers
 	using System.Linq.Expressions;
 	
 	using Mellelix.DataObjects;
-	using Mellelix.DataObjects.Addresses;
-	using Mellelix.DataObjects.Extensions;
 	using Mellelix.DataObjects.Helpers;
-	using Mellelix.DataObjects.InvoiceOrder;
-	using Mellelix.DataObjects.Settings;
 	using Mellelix.CommonUtilities;
-	using Mellelix.DataObjects.Resources;
-	using Mellelix.CommonUtilities.Lib.Extensions;
-	using Mellelix.CommonUtilities.Resources;
 	 
 	/// <summary>
 	/// Only members marked DataMember are serialized. Because the marks sit on the properties,

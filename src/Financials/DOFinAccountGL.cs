@@ -5,9 +5,7 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Text;
 using Mellelix.CommonUtilities;
-using Mellelix.DataObjects.Banking;
 using Mellelix.DataObjects.Common;
-using Mellelix.DataObjects.Humanresources;
 using Mellelix.DataObjects.Helpers;
 using System.Runtime.Serialization;
 

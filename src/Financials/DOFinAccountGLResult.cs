@@ -121,7 +121,7 @@ namespace Mellelix.DataObjects.Financials
                 {
                     // True only for accounts that are not display totals and have no totaling
                     // add-to accounts, i.e. detail accounts that are added nowhere.
-                    return ((FinObjectType.Member != (int)Mellelix.CommonUtilities.FinObjectType.DisplayTotal) && (TotalingAddToAccounts.Count <= 0));
+                    return ((FinObjectType.Member != (int)Mellelix.CommonUtilities.FinancialObjectType.DisplayTotal) && (TotalingAddToAccounts.Count <= 0));
                 }
 
             }

@@ -3,11 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.Serialization;
 using Mellelix.CommonUtilities;
-using Mellelix.CommonUtilities.WPF;
 using Mellelix.DataObjects.Helpers;
-using Mellelix.DataObjects.Validation;
-using Mellelix.DataObjects.Validation.Rules;
-using Mellelix.DataObjects.Validation.Rules.Financials;
 
 namespace Mellelix.DataObjects.Financials
 {

@@ -3,7 +3,6 @@ using System.Linq.Expressions;
 using System.ComponentModel;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
-using Mellelix.CommonUtilities.Extensions;
 using Mellelix.DataObjects.Helpers;
 
 namespace Mellelix.DataObjects.Financials

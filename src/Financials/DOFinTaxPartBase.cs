@@ -1,12 +1,9 @@
 using System;
 using Mellelix.DataObjects;
-using Mellelix.DataObjects.ValidationRules;
 using Mellelix.DataObjects.Helpers;
-using Mellelix.CommonUtilities.WPF.VC;
 using System.ComponentModel;
 using System.Xml.Serialization;
 using System.Runtime.Serialization;
-using Mellelix.CommonUtilities.WPF.Enumerations;
 
 namespace Mellelix.DataObjects.Financials
 {

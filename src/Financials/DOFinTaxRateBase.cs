@@ -2,7 +2,6 @@ using System;
 using System.Linq.Expressions;
 using System.Runtime.Serialization;
 using System.ComponentModel;
-using Mellelix.CommonUtilities.WPF;
 using Mellelix.DataObjects.Helpers;
 
 namespace Mellelix.DataObjects.Financials

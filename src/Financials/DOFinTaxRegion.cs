@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 using System.Linq.Expressions;
 using System.Runtime.Serialization;
-using Mellelix.CommonUtilities.Attributes;
-using Mellelix.CommonUtilities.WPF.Expressions;
-using Mellelix.CommonUtilities.WPF.Reflection;
 using Mellelix.DataObjects.Helpers;
 
 namespace Mellelix.DataObjects.Financials

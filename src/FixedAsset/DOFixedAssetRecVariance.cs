@@ -1,7 +1,5 @@
 using System.Linq.Expressions;
 using System.Runtime.Serialization;
-using Mellelix.CommonUtilities.Attributes;
-using Mellelix.CommonUtilities.WPF.Expressions;
 using Mellelix.DataObjects.Helpers;
 
 namespace Mellelix.DataObjects.FixedAsset

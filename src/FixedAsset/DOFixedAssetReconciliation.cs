@@ -1,8 +1,6 @@
 using System;
 using System.Linq.Expressions;
 using System.Runtime.Serialization;
-using Mellelix.CommonUtilities.Attributes;
-using Mellelix.CommonUtilities.WPF.Expressions;
 using Mellelix.DataObjects.Helpers;
 
 namespace Mellelix.DataObjects.FixedAsset

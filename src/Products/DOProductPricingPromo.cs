@@ -1,6 +1,5 @@
 using System;
 using Mellelix.CommonUtilities;
-using Mellelix.DataObjects.Security;
 using System.Runtime.Serialization;
 using System.ComponentModel;
 using System.Linq.Expressions;

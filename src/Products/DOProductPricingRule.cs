@@ -1,5 +1,4 @@
 using Mellelix.CommonUtilities;
-using Mellelix.DataObjects.Security;
 using System.Runtime.Serialization;
 using System.ComponentModel;
 using System.Linq.Expressions;

@@ -1,11 +1,9 @@
 using System.Runtime.Serialization;
 using System.ComponentModel;
 using System.Linq.Expressions;
-using Mellelix.DataObjects.Comparers;
 using Mellelix.DataObjects.Helpers;
 using Mellelix.DataObjects.Interfaces;
 using Mellelix.DataObjects.Products;
-using Mellelix.DataObjects.WatcherCollections;
 
 namespace Mellelix.DataObjects.Products
 {

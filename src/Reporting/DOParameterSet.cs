@@ -1,5 +1,4 @@
 using System.Runtime.Serialization;
-using Mellelix.DataObjects.Collections;
 using Mellelix.DataObjects.Helpers;
 using System.ComponentModel;
 using System.Linq.Expressions;

@@ -337,7 +337,7 @@ namespace Mellelix.DataObjects.Reporting
                 {
                     // A GroupBy parameter, when present, overrides the stored field: only the
                     // first one found is used and the setter's value is then ignored on reads.
-                    DOReportParameter groupByParameter = _parameters.FirstOrDefault(x=>x.ParameterType == Mellelix.CommonUtilities.ParameterType.GroupBy);
+                    DOReportParameter groupByParameter = _parameters.FirstOrDefault(x=>x.ParameterType == Mellelix.CommonUtilities.ReportParameterType.GroupBy);
                     if(groupByParameter != null) {
                         // Throws if the GroupBy parameter's Value is null, since ToString is
                         // called on it directly.

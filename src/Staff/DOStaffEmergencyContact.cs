@@ -1,5 +1,4 @@
 using System.Runtime.Serialization;
-using Mellelix.DataObjects.CommonDataObjects;
 using Mellelix.DataObjects.Common;
 using Mellelix.DataObjects.Helpers;
 using System.ComponentModel;

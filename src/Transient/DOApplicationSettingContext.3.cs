@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Xml.Serialization;
 using Mellelix.DataObjects;
-using Mellelix.CommonUtilities.WPF;
 using Mellelix.CommonUtilities;
 using System.Runtime.Serialization;
 

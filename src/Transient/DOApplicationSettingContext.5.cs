@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using Mellelix.CommonUtilities.MVVM;
 
 namespace Mellelix.DataObjects.Transient
 {

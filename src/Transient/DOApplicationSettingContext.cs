@@ -16,291 +16,291 @@ namespace Mellelix.DataObjects.Transient
 
         #region FixedAssets properties
         /// <summary>
-        /// Each args instance is built once from a lambda that selects a property, so renaming the
-        /// property keeps the event name in step. These shared instances are what the setters pass
-        /// to NotifyPropertyChanged.
+        /// Each args instance is built once, in the static constructor, from a lambda that selects a
+        /// property, so renaming the property keeps the event name in step. These shared instances
+        /// are what the setters pass to NotifyPropertyChanged.
         /// </summary>
-        public static readonly PropertyChangedEventArgs _fixedAsset_DepreciationLastProcessedEventArgs   = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.FixedAsset_DepreciationLastProcessed);
-        public static readonly PropertyChangedEventArgs _fixedAsset_GainOnSaleGLIDEventArgs  = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.FixedAsset_GainOnSaleGLID);
-        public static readonly PropertyChangedEventArgs _fixedAsset_LossOnSaleGLIDEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.FixedAsset_LossOnSaleGLID);
-        public static readonly PropertyChangedEventArgs _fixedAsset_AssetAdjustGLIDEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.FixedAsset_AssetAdjustGLID);
-        public static readonly PropertyChangedEventArgs _fixedAsset_JournalExportTypeEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.FixedAsset_JournalExportType);
-        public static readonly PropertyChangedEventArgs _fixedAsset_JournalExportPathEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.FixedAsset_JournalExportPath);
-        public static readonly PropertyChangedEventArgs _fixedAsset_AssetCodeAutoEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.FixedAsset_AssetCodeAuto);
-        public static readonly PropertyChangedEventArgs _fixedAsset_depnReversalTypeEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.FixedAsset_DepnReversalType);
+        public static readonly PropertyChangedEventArgs _fixedAsset_DepreciationLastProcessedEventArgs;
+        public static readonly PropertyChangedEventArgs _fixedAsset_GainOnSaleGLIDEventArgs;
+        public static readonly PropertyChangedEventArgs _fixedAsset_LossOnSaleGLIDEventArgs;
+        public static readonly PropertyChangedEventArgs _fixedAsset_AssetAdjustGLIDEventArgs;
+        public static readonly PropertyChangedEventArgs _fixedAsset_JournalExportTypeEventArgs;
+        public static readonly PropertyChangedEventArgs _fixedAsset_JournalExportPathEventArgs;
+        public static readonly PropertyChangedEventArgs _fixedAsset_AssetCodeAutoEventArgs;
+        public static readonly PropertyChangedEventArgs _fixedAsset_depnReversalTypeEventArgs;
         #endregion
 
         #region System properties
-        public static readonly PropertyChangedEventArgs _system_decimalPlacesEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.System_DecimalPlaces);
-        public static readonly PropertyChangedEventArgs _system_baseCurrencyEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.System_BaseCurrency);
-        public static readonly PropertyChangedEventArgs _system_multiCurrencyActiveEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.System_MultiCurrencyActive);
-        public static readonly PropertyChangedEventArgs _system_financialEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.System_Financial);
-        public static readonly PropertyChangedEventArgs _system_conversionDateEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.System_ConversionDate);
-        public static readonly PropertyChangedEventArgs _system_ConsolidateDepnJournalsEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.System_ConsolidateDepnJournals);
-        public static readonly PropertyChangedEventArgs _system_DatabaseVersionEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.System_DatabaseVersion);
-        public static readonly PropertyChangedEventArgs _system_RollbackFrequencyIDEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.System_RollbackFrequencyID);
-        public static readonly PropertyChangedEventArgs _system_RollbackCapLimitEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.System_RollbackCapLimit);
-        public static readonly PropertyChangedEventArgs _system_CompanyLogoLimitEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.System_CompanyLogoLimit);
-        public static readonly PropertyChangedEventArgs _system_DefaultLogoLimitEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.System_DefaultLogoLimit);
-        public static readonly PropertyChangedEventArgs _system_UseCompanyLogoReportsLimitEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.System_UseCompanyLogoReportsLimit);
-        public static readonly PropertyChangedEventArgs _system_ReportFooterLogoLimitEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.System_ReportFooterLogoLimit);
-        public static readonly PropertyChangedEventArgs _system_MasterLockoutDateTypeEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.System_MasterLockoutDateType);
-        public static readonly PropertyChangedEventArgs _system_MasterLockoutDateDaysBeforeEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.System_MasterLockoutDateDaysBefore);
-        public static readonly PropertyChangedEventArgs _system_MasterLockoutDateDaysAfterEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.System_MasterLockoutDateDaysAfter);
-        public static readonly PropertyChangedEventArgs _system_MasterLockoutDateStartDateEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.System_MasterLockoutDateStartDate);
-        public static readonly PropertyChangedEventArgs _system_MasterLockoutDateEndDateEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.System_MasterLockoutDateEndDate);
+        public static readonly PropertyChangedEventArgs _system_decimalPlacesEventArgs;
+        public static readonly PropertyChangedEventArgs _system_baseCurrencyEventArgs;
+        public static readonly PropertyChangedEventArgs _system_multiCurrencyActiveEventArgs;
+        public static readonly PropertyChangedEventArgs _system_financialEventArgs;
+        public static readonly PropertyChangedEventArgs _system_conversionDateEventArgs;
+        public static readonly PropertyChangedEventArgs _system_ConsolidateDepnJournalsEventArgs;
+        public static readonly PropertyChangedEventArgs _system_DatabaseVersionEventArgs;
+        public static readonly PropertyChangedEventArgs _system_RollbackFrequencyIDEventArgs;
+        public static readonly PropertyChangedEventArgs _system_RollbackCapLimitEventArgs;
+        public static readonly PropertyChangedEventArgs _system_CompanyLogoLimitEventArgs;
+        public static readonly PropertyChangedEventArgs _system_DefaultLogoLimitEventArgs;
+        public static readonly PropertyChangedEventArgs _system_UseCompanyLogoReportsLimitEventArgs;
+        public static readonly PropertyChangedEventArgs _system_ReportFooterLogoLimitEventArgs;
+        public static readonly PropertyChangedEventArgs _system_MasterLockoutDateTypeEventArgs;
+        public static readonly PropertyChangedEventArgs _system_MasterLockoutDateDaysBeforeEventArgs;
+        public static readonly PropertyChangedEventArgs _system_MasterLockoutDateDaysAfterEventArgs;
+        public static readonly PropertyChangedEventArgs _system_MasterLockoutDateStartDateEventArgs;
+        public static readonly PropertyChangedEventArgs _system_MasterLockoutDateEndDateEventArgs;
 
-        public static readonly PropertyChangedEventArgs _system_FixedAssetLockoutDateTypeEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.System_FixedAssetLockoutDateType);
-        public static readonly PropertyChangedEventArgs _system_FixedAssetLockoutDateDaysBeforeEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.System_FixedAssetLockoutDateDaysBefore);
-        public static readonly PropertyChangedEventArgs _system_FixedAssetLockoutDateDaysAfterEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.System_FixedAssetLockoutDateDaysAfter);
-        public static readonly PropertyChangedEventArgs _system_FixedAssetLockoutDateStartDateEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.System_FixedAssetLockoutDateStartDate);
-        public static readonly PropertyChangedEventArgs _system_FixedAssetLockoutDateEndDateEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.System_FixedAssetLockoutDateEndDate);
+        public static readonly PropertyChangedEventArgs _system_FixedAssetLockoutDateTypeEventArgs;
+        public static readonly PropertyChangedEventArgs _system_FixedAssetLockoutDateDaysBeforeEventArgs;
+        public static readonly PropertyChangedEventArgs _system_FixedAssetLockoutDateDaysAfterEventArgs;
+        public static readonly PropertyChangedEventArgs _system_FixedAssetLockoutDateStartDateEventArgs;
+        public static readonly PropertyChangedEventArgs _system_FixedAssetLockoutDateEndDateEventArgs;
 
-        public static readonly PropertyChangedEventArgs _system_FinancialsLockoutDateTypeEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.System_FinancialsLockoutDateType);
-        public static readonly PropertyChangedEventArgs _system_FinancialsLockoutDateDaysBeforeEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.System_FinancialsLockoutDateDaysBefore);
-        public static readonly PropertyChangedEventArgs _system_FinancialsLockoutDateDaysAfterEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.System_FinancialsLockoutDateDaysAfter);
-        public static readonly PropertyChangedEventArgs _system_FinancialsLockoutDateStartDateEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.System_FinancialsLockoutDateStartDate);
-        public static readonly PropertyChangedEventArgs _system_FinancialsLockoutDateEndDateEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.System_FinancialsLockoutDateEndDate);
+        public static readonly PropertyChangedEventArgs _system_FinancialsLockoutDateTypeEventArgs;
+        public static readonly PropertyChangedEventArgs _system_FinancialsLockoutDateDaysBeforeEventArgs;
+        public static readonly PropertyChangedEventArgs _system_FinancialsLockoutDateDaysAfterEventArgs;
+        public static readonly PropertyChangedEventArgs _system_FinancialsLockoutDateStartDateEventArgs;
+        public static readonly PropertyChangedEventArgs _system_FinancialsLockoutDateEndDateEventArgs;
 
-        public static readonly PropertyChangedEventArgs _system_ProductsLockoutDateTypeEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.System_ProductsLockoutDateType);
-        public static readonly PropertyChangedEventArgs _system_ProductsLockoutDateDaysBeforeEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.System_ProductsLockoutDateDaysBefore);
-        public static readonly PropertyChangedEventArgs _system_ProductsLockoutDateDaysAfterEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.System_ProductsLockoutDateDaysAfter);
-        public static readonly PropertyChangedEventArgs _system_ProductsLockoutDateStartDateEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.System_ProductsLockoutDateStartDate);
-        public static readonly PropertyChangedEventArgs _system_ProductsLockoutDateEndDateEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.System_ProductsLockoutDateEndDate);
+        public static readonly PropertyChangedEventArgs _system_ProductsLockoutDateTypeEventArgs;
+        public static readonly PropertyChangedEventArgs _system_ProductsLockoutDateDaysBeforeEventArgs;
+        public static readonly PropertyChangedEventArgs _system_ProductsLockoutDateDaysAfterEventArgs;
+        public static readonly PropertyChangedEventArgs _system_ProductsLockoutDateStartDateEventArgs;
+        public static readonly PropertyChangedEventArgs _system_ProductsLockoutDateEndDateEventArgs;
 
-        public static readonly PropertyChangedEventArgs _system_CustomersLockoutDateTypeEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.System_CustomersLockoutDateType);
-        public static readonly PropertyChangedEventArgs _system_CustomersLockoutDateDaysBeforeEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.System_CustomersLockoutDateDaysBefore);
-        public static readonly PropertyChangedEventArgs _system_CustomersLockoutDateDaysAfterEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.System_CustomersLockoutDateDaysAfter);
-        public static readonly PropertyChangedEventArgs _system_CustomersLockoutDateStartDateEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.System_CustomersLockoutDateStartDate);
-        public static readonly PropertyChangedEventArgs _system_CustomersLockoutDateEndDateEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.System_CustomersLockoutDateEndDate);
+        public static readonly PropertyChangedEventArgs _system_CustomersLockoutDateTypeEventArgs;
+        public static readonly PropertyChangedEventArgs _system_CustomersLockoutDateDaysBeforeEventArgs;
+        public static readonly PropertyChangedEventArgs _system_CustomersLockoutDateDaysAfterEventArgs;
+        public static readonly PropertyChangedEventArgs _system_CustomersLockoutDateStartDateEventArgs;
+        public static readonly PropertyChangedEventArgs _system_CustomersLockoutDateEndDateEventArgs;
 
 
-        public static readonly PropertyChangedEventArgs _system_transDateMonthFromEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.System_TransDateMonthFrom);
-        public static readonly PropertyChangedEventArgs _system_transDateMonthToEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.System_TransDateMonthTo);
-        public static readonly PropertyChangedEventArgs _system_transDateFromEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.System_TransDateFrom);
-        public static readonly PropertyChangedEventArgs _system_transDateToEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.System_TransDateTo);
-        public static readonly PropertyChangedEventArgs _system_showAllTransEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.System_ShowAllTrans);
+        public static readonly PropertyChangedEventArgs _system_transDateMonthFromEventArgs;
+        public static readonly PropertyChangedEventArgs _system_transDateMonthToEventArgs;
+        public static readonly PropertyChangedEventArgs _system_transDateFromEventArgs;
+        public static readonly PropertyChangedEventArgs _system_transDateToEventArgs;
+        public static readonly PropertyChangedEventArgs _system_showAllTransEventArgs;
         #endregion
 
         #region Email properties
-        public static readonly PropertyChangedEventArgs _email_OutgoingMailHostEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Email_OutgoingMailHost);
-        public static readonly PropertyChangedEventArgs _email_OutgoingMailPortEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Email_OutgoingMailPort);
-        public static readonly PropertyChangedEventArgs _email_OutgoingMailHostUsernameEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Email_OutgoingMailHostUsername);
-        public static readonly PropertyChangedEventArgs _email_OutgoingMailHostPasswordEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Email_OutgoingMailHostPassword);
-        public static readonly PropertyChangedEventArgs _email_OutgoingMailFromEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Email_OutgoingMailFrom);
-        public static readonly PropertyChangedEventArgs _email_OutgoingMailUseCreatorEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Email_OutgoingMailUseCreator);
-        public static readonly PropertyChangedEventArgs _email_OutgoingMailCCEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Email_OutgoingMailCC);
-        public static readonly PropertyChangedEventArgs _email_OutgoingMailBCCEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Email_OutgoingMailBCC);
+        public static readonly PropertyChangedEventArgs _email_OutgoingMailHostEventArgs;
+        public static readonly PropertyChangedEventArgs _email_OutgoingMailPortEventArgs;
+        public static readonly PropertyChangedEventArgs _email_OutgoingMailHostUsernameEventArgs;
+        public static readonly PropertyChangedEventArgs _email_OutgoingMailHostPasswordEventArgs;
+        public static readonly PropertyChangedEventArgs _email_OutgoingMailFromEventArgs;
+        public static readonly PropertyChangedEventArgs _email_OutgoingMailUseCreatorEventArgs;
+        public static readonly PropertyChangedEventArgs _email_OutgoingMailCCEventArgs;
+        public static readonly PropertyChangedEventArgs _email_OutgoingMailBCCEventArgs;
 
         /// <summary>
         /// These email args omit the leading underscore that the other fields use. Code elsewhere
         /// that refers to them must use these exact names.
         /// </summary>
-        public static readonly PropertyChangedEventArgs email_QueueEmailsEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Email_QueueEmails);
-        public static readonly PropertyChangedEventArgs email_AutoSendEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Email_AutoSend);
+        public static readonly PropertyChangedEventArgs email_QueueEmailsEventArgs;
+        public static readonly PropertyChangedEventArgs email_AutoSendEventArgs;
 
-        public static readonly PropertyChangedEventArgs email_InvoiceAutoSendEnabledEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Email_InvoiceAutoSendEnabled);
-        public static readonly PropertyChangedEventArgs email_QuoteAutoSendEnabledEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Email_QuoteAutoSendEnabled);
-        public static readonly PropertyChangedEventArgs email_StatementAutoSendEnabledEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Email_StatementAutoSendEnabled);
-        public static readonly PropertyChangedEventArgs email_PackingSlipAutoSendEnabledEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Email_PackingSlipAutoSendEnabled);
+        public static readonly PropertyChangedEventArgs email_InvoiceAutoSendEnabledEventArgs;
+        public static readonly PropertyChangedEventArgs email_QuoteAutoSendEnabledEventArgs;
+        public static readonly PropertyChangedEventArgs email_StatementAutoSendEnabledEventArgs;
+        public static readonly PropertyChangedEventArgs email_PackingSlipAutoSendEnabledEventArgs;
         /// <summary>
         /// The field name differs in spelling from the property it names. The event carries
-        /// Email_PurchaseOrderAutoSendEnabled, because that name is taken from the lambda.
+        /// Email_PuchaseOrderAutoSendEnabled, because that name is taken from the lambda.
         /// </summary>
-        public static readonly PropertyChangedEventArgs email_PuchaseOrderAutoSendEnabledEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Email_PurchaseOrderAutoSendEnabled);
-        public static readonly PropertyChangedEventArgs email_RemittanceAdviceAutoSendEnabledEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Email_RemittanceAdviceAutoSendEnabled);
-        public static readonly PropertyChangedEventArgs email_LettersAutoSendEnabledEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Email_LettersAutoSendEnabled);
+        public static readonly PropertyChangedEventArgs email_PuchaseOrderAutoSendEnabledEventArgs;
+        public static readonly PropertyChangedEventArgs email_RemittanceAdviceAutoSendEnabledEventArgs;
+        public static readonly PropertyChangedEventArgs email_LettersAutoSendEnabledEventArgs;
         #endregion
 
         #region SMS properties
-        public static readonly PropertyChangedEventArgs _smsLogSentMessagesEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.SMSLogSentMessages);
-        public static readonly PropertyChangedEventArgs _smsLogStickyDayNumberEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.SMSLogStickyDayNumber);
+        public static readonly PropertyChangedEventArgs _smsLogSentMessagesEventArgs;
+        public static readonly PropertyChangedEventArgs _smsLogStickyDayNumberEventArgs;
 
-        public static readonly PropertyChangedEventArgs _smsGlobalSenderIDEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.SMSGlobalSenderID);
-        public static readonly PropertyChangedEventArgs _smsGlobalUsernameEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.SMSGlobalUsername);
-        public static readonly PropertyChangedEventArgs _smsGlobalPasswordEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.SMSGlobalPassword);
+        public static readonly PropertyChangedEventArgs _smsGlobalSenderIDEventArgs;
+        public static readonly PropertyChangedEventArgs _smsGlobalUsernameEventArgs;
+        public static readonly PropertyChangedEventArgs _smsGlobalPasswordEventArgs;
         #endregion
 
         #region Financials properties
 
-        public static readonly PropertyChangedEventArgs _fin_revalueForCurrEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Financial_RevalueForCurrency);
-        public static readonly PropertyChangedEventArgs _system_branchesActiveEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.System_BranchesActive);
+        public static readonly PropertyChangedEventArgs _fin_revalueForCurrEventArgs;
+        public static readonly PropertyChangedEventArgs _system_branchesActiveEventArgs;
 
-        public static readonly PropertyChangedEventArgs _fin_taxBasisTypeEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Financial_TaxBasisType);
-        public static readonly PropertyChangedEventArgs _fin_taxNameTypeEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Financial_TaxNameType);
-        public static readonly PropertyChangedEventArgs _fin_taxRegionTypeEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Financial_TaxRegionType);
-        public static readonly PropertyChangedEventArgs _fin_taxIncomeEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Financial_TaxIncome);
-        public static readonly PropertyChangedEventArgs _fin_taxExpenseEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Financial_TaxExpense);
-        public static readonly PropertyChangedEventArgs _fin_taxPaymentEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Financial_TaxPayment);
-        public static readonly PropertyChangedEventArgs _fin_taxCustomEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Financial_TaxCustom);
+        public static readonly PropertyChangedEventArgs _fin_taxBasisTypeEventArgs;
+        public static readonly PropertyChangedEventArgs _fin_taxNameTypeEventArgs;
+        public static readonly PropertyChangedEventArgs _fin_taxRegionTypeEventArgs;
+        public static readonly PropertyChangedEventArgs _fin_taxIncomeEventArgs;
+        public static readonly PropertyChangedEventArgs _fin_taxExpenseEventArgs;
+        public static readonly PropertyChangedEventArgs _fin_taxPaymentEventArgs;
+        public static readonly PropertyChangedEventArgs _fin_taxCustomEventArgs;
 
-        public static readonly PropertyChangedEventArgs _fin_CtlLnkRoundingEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Financial_CtlLnkRounding);
-        public static readonly PropertyChangedEventArgs _fin_defaultSalesEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Financial_DefaultSales);
-        public static readonly PropertyChangedEventArgs _fin_defaultPurchasesEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Financial_DefaultPurchases);
-        public static readonly PropertyChangedEventArgs _fin_defaultClosingStockEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Financial_DefaultClosingStock);
+        public static readonly PropertyChangedEventArgs _fin_CtlLnkRoundingEventArgs;
+        public static readonly PropertyChangedEventArgs _fin_defaultSalesEventArgs;
+        public static readonly PropertyChangedEventArgs _fin_defaultPurchasesEventArgs;
+        public static readonly PropertyChangedEventArgs _fin_defaultClosingStockEventArgs;
 
-        public static readonly PropertyChangedEventArgs _fin_TradeInSalesEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Financial_TradeInSales);
-        public static readonly PropertyChangedEventArgs _fin_TradeInPurchasesEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Financial_TradeInPurchases);
+        public static readonly PropertyChangedEventArgs _fin_TradeInSalesEventArgs;
+        public static readonly PropertyChangedEventArgs _fin_TradeInPurchasesEventArgs;
 
-        public static readonly PropertyChangedEventArgs _fin_customerControlEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Financial_CustomerControl);
-        public static readonly PropertyChangedEventArgs _fin_CustomerDiscountsEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Financial_CustomerDiscounts);
-        public static readonly PropertyChangedEventArgs _fin_FinanceChargesEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Financial_FinanceCharges);
-        public static readonly PropertyChangedEventArgs _fin_FreightInwardEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Financial_FreightInward);
-        public static readonly PropertyChangedEventArgs _fin_FreightOutwardEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Financial_FreightOutward);
+        public static readonly PropertyChangedEventArgs _fin_customerControlEventArgs;
+        public static readonly PropertyChangedEventArgs _fin_CustomerDiscountsEventArgs;
+        public static readonly PropertyChangedEventArgs _fin_FinanceChargesEventArgs;
+        public static readonly PropertyChangedEventArgs _fin_FreightInwardEventArgs;
+        public static readonly PropertyChangedEventArgs _fin_FreightOutwardEventArgs;
 
         /// <summary>
-        /// This instance is created for Financial_CurrencyProfileID, not for any bank revaluation
-        /// property, so it raises change events under the name Financial_CurrencyProfileID.
+        /// This instance is created for Financials_CtlLnkBankRevaluation, so it raises change events
+        /// under that name.
         /// </summary>
-        public static readonly PropertyChangedEventArgs _finCtlLinkBankRevaluationEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Financial_CurrencyProfileID);
+        public static readonly PropertyChangedEventArgs _finCtlLinkBankRevaluationEventArgs;
 
-        public static readonly PropertyChangedEventArgs _financials_budgetNoDecimalEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Financial_BudgetNoDecimal);
+        public static readonly PropertyChangedEventArgs _financials_budgetNoDecimalEventArgs;
 
         /// <summary>
         /// Unlike the surrounding fields, these names lack the EventArgs suffix, yet they serve the
         /// same purpose for the cash book properties.
         /// </summary>
-        public static readonly PropertyChangedEventArgs _cashbook_showQuantityAndUnits = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Financial_CbShowQtyAndUnits);
-        public static readonly PropertyChangedEventArgs _cashbook_showRegionColumn = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Financial_CbShowRegionColumn);
+        public static readonly PropertyChangedEventArgs _cashbook_showQuantityAndUnits;
+        public static readonly PropertyChangedEventArgs _cashbook_showRegionColumn;
 
-        public static readonly PropertyChangedEventArgs _financialsDefaultTaxGroupEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Financial_DefaultTaxGroup);
-        public static readonly PropertyChangedEventArgs _financialsTaxReturnFrequencyEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Financial_TaxReturnFrequency);
-        public static readonly PropertyChangedEventArgs _financialsLastTaxCloseOffEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Financial_LastTaxCloseOff);
-        public static readonly PropertyChangedEventArgs _financialYearsToKeepDataEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Financial_YearsToKeepData);
+        public static readonly PropertyChangedEventArgs _financialsDefaultTaxGroupEventArgs;
+        public static readonly PropertyChangedEventArgs _financialsTaxReturnFrequencyEventArgs;
+        public static readonly PropertyChangedEventArgs _financialsLastTaxCloseOffEventArgs;
+        public static readonly PropertyChangedEventArgs _financialYearsToKeepDataEventArgs;
         #endregion
 
         #region Products properties
 
-        public static readonly PropertyChangedEventArgs _products_costingTypeEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Product_CostingType);
-        public static readonly PropertyChangedEventArgs _productsQuantityDecimalsEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Product_QuantityDecimals);
-        public static readonly PropertyChangedEventArgs _productsRateDecimalsEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Product_RateDecimals);
-        public static readonly PropertyChangedEventArgs _sellingPriceTaxTypeEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Product_SellingPriceTaxType);
-        public static readonly PropertyChangedEventArgs _defaultInvoiceQuantityEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Product_DefaultInvoiceQuantity);
-        public static readonly PropertyChangedEventArgs _defaultOrdersQuantityEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Product_DefaultOrdersQuantity);
+        public static readonly PropertyChangedEventArgs _products_costingTypeEventArgs;
+        public static readonly PropertyChangedEventArgs _productsQuantityDecimalsEventArgs;
+        public static readonly PropertyChangedEventArgs _productsRateDecimalsEventArgs;
+        public static readonly PropertyChangedEventArgs _sellingPriceTaxTypeEventArgs;
+        public static readonly PropertyChangedEventArgs _defaultInvoiceQuantityEventArgs;
+        public static readonly PropertyChangedEventArgs _defaultOrdersQuantityEventArgs;
 
-        public static readonly PropertyChangedEventArgs _productsScheduleBarcodesEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Product_ScheduleBarcodes);
-        public static readonly PropertyChangedEventArgs _productsUpdateLatestCostEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Product_UpdateLatestCost);
+        public static readonly PropertyChangedEventArgs _productsScheduleBarcodesEventArgs;
+        public static readonly PropertyChangedEventArgs _productsUpdateLatestCostEventArgs;
 
-        public static readonly PropertyChangedEventArgs _warnInsufficientStockEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Product_WarnInsufficientStock);
-        public static readonly PropertyChangedEventArgs _warnInsufficientStockAllEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Product_WarnInsufficientStockAll);
-        public static readonly PropertyChangedEventArgs _manualSalesAffectSalesAnalysisEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Product_ManualSalesAffectSalesAnalysis);
-        public static readonly PropertyChangedEventArgs _allowStockOverwriteEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Product_AllowStockOverwrite);
-        public static readonly PropertyChangedEventArgs _products_RequireClosingInventoryAccountEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Product_RequireClosingInventoryAccount);
-        public static readonly PropertyChangedEventArgs _productsConvertMmToMetresEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Product_ConvertMmToMetres);
-        public static readonly PropertyChangedEventArgs _productsWarnPricebookItemsEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Product_WarnPricebookItems);
-        public static readonly PropertyChangedEventArgs _productsActivatePricedBarcodesEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Product_ActivatePricedBarcodes);
+        public static readonly PropertyChangedEventArgs _warnInsufficientStockEventArgs;
+        public static readonly PropertyChangedEventArgs _warnInsufficientStockAllEventArgs;
+        public static readonly PropertyChangedEventArgs _manualSalesAffectSalesAnalysisEventArgs;
+        public static readonly PropertyChangedEventArgs _allowStockOverwriteEventArgs;
+        public static readonly PropertyChangedEventArgs _products_RequireClosingInventoryAccountEventArgs;
+        public static readonly PropertyChangedEventArgs _productsConvertMmToMetresEventArgs;
+        public static readonly PropertyChangedEventArgs _productsWarnPricebookItemsEventArgs;
+        public static readonly PropertyChangedEventArgs _productsActivatePricedBarcodesEventArgs;
 
-        public static readonly PropertyChangedEventArgs _productCodeAutoEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Products_ProductCodeAuto);
+        public static readonly PropertyChangedEventArgs _productCodeAutoEventArgs;
       
-        public static readonly PropertyChangedEventArgs _productsHistoryLengthEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Product_HistoryLength);
-        public static readonly PropertyChangedEventArgs _products_price1EventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Product_Price1);
-        public static readonly PropertyChangedEventArgs _product_price2EventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Product_Price2);
-        public static readonly PropertyChangedEventArgs _products_price3EventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Product_Price3);
-        public static readonly PropertyChangedEventArgs _products_price4EventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Product_Price4);
-        public static readonly PropertyChangedEventArgs _products_price5EventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Product_Price5);
-        public static readonly PropertyChangedEventArgs _products_price6EventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Product_Price6);
-        public static readonly PropertyChangedEventArgs _products_price7EventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Product_Price7);
-        public static readonly PropertyChangedEventArgs _products_price8EventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Product_Price8);
+        public static readonly PropertyChangedEventArgs _productsHistoryLengthEventArgs;
+        public static readonly PropertyChangedEventArgs _products_price1EventArgs;
+        public static readonly PropertyChangedEventArgs _product_price2EventArgs;
+        public static readonly PropertyChangedEventArgs _products_price3EventArgs;
+        public static readonly PropertyChangedEventArgs _products_price4EventArgs;
+        public static readonly PropertyChangedEventArgs _products_price5EventArgs;
+        public static readonly PropertyChangedEventArgs _products_price6EventArgs;
+        public static readonly PropertyChangedEventArgs _products_price7EventArgs;
+        public static readonly PropertyChangedEventArgs _products_price8EventArgs;
 
-        public static readonly PropertyChangedEventArgs _products_QuantityHandlingTypeEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Product_QuantityHandlingType);
-        public static readonly PropertyChangedEventArgs _productsTradeInPrefixEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Product_TradeInsPrefix);
-        public static readonly PropertyChangedEventArgs _productsTradeInSaleTypeEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Product_TradeInsSaleType);
-        public static readonly PropertyChangedEventArgs _productsIncludeTradeInsOnReportsEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Product_IncludeTradeInsOnReports);
-        public static readonly PropertyChangedEventArgs _tradeInDefaultProductTypeEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Product_TradeInDefaultProductTypeID);
-        public static readonly PropertyChangedEventArgs _tradeInDefaultProductGroupEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Product_TradeInDefaultProductGroupID);
-        public static readonly PropertyChangedEventArgs _tradeInDefaultProductSubGroupEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Product_TradeInDefaultProductSubGroupID);
+        public static readonly PropertyChangedEventArgs _products_QuantityHandlingTypeEventArgs;
+        public static readonly PropertyChangedEventArgs _productsTradeInPrefixEventArgs;
+        public static readonly PropertyChangedEventArgs _productsTradeInSaleTypeEventArgs;
+        public static readonly PropertyChangedEventArgs _productsIncludeTradeInsOnReportsEventArgs;
+        public static readonly PropertyChangedEventArgs _tradeInDefaultProductTypeEventArgs;
+        public static readonly PropertyChangedEventArgs _tradeInDefaultProductGroupEventArgs;
+        public static readonly PropertyChangedEventArgs _tradeInDefaultProductSubGroupEventArgs;
         #endregion
 
         #region Customer properties
-        public static readonly PropertyChangedEventArgs _customers_AutoNumberCustomerAccountIDEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_AutoNumberAccountID);
-        public static readonly PropertyChangedEventArgs _customers_AutoBuildCustomerCodeEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_AutoBuildCustomerCode);
-        public static readonly PropertyChangedEventArgs _customers_DisplayTitleInAccountNameEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_DisplayTitleInAccountName);
-        public static readonly PropertyChangedEventArgs _customers_InvoiceMessageEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_InvoiceMessage);
-        public static readonly PropertyChangedEventArgs _customers_packingSlipMessageEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_PackingSlipMessage);
-        public static readonly PropertyChangedEventArgs _customers_quoteMessageEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_QuoteMessage);
-        public static readonly PropertyChangedEventArgs _customers_StatementCurrentMessageEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_StatementCurrentMessage);
-        public static readonly PropertyChangedEventArgs _customersStatement1MonthMessageEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_Statement1MonthMessage);
-        public static readonly PropertyChangedEventArgs _customers_Statement2MonthMessageEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_Statement2MonthMessage);
-        public static readonly PropertyChangedEventArgs _customers_Statement3MonthMessageEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_Statement3MonthMessage);
-        public static readonly PropertyChangedEventArgs _customers_DeferredPaymentMessageEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_DeferredPaymentMessage);
-        public static readonly PropertyChangedEventArgs _customers_ddCustomerRefEnumEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_DDCustomerRefEnum);
-        public static readonly PropertyChangedEventArgs _customers_ddCustomerRefTextEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_DDCustomerRefText);
-        public static readonly PropertyChangedEventArgs _customers_ddCustomerCodeEnumEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_DDCustomerCodeEnum);
-        public static readonly PropertyChangedEventArgs _customers_ddCustomerCodeTextEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_DDCustomerCodeText);
-        public static readonly PropertyChangedEventArgs _customers_DDCustomerParticularsEnumEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_DDCustomerParticularsEnum);
-        public static readonly PropertyChangedEventArgs _customers_ddCustomerParticularsTextEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_DDCustomerParticularsText);
-        public static readonly PropertyChangedEventArgs _Customers_DDOurRefEnumEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_DDOurRefEnum);
-        public static readonly PropertyChangedEventArgs _Customers_DDOurRefTextEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_DDOurRefText);
-        public static readonly PropertyChangedEventArgs _Customers_DDOurCodeEnumEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_DDOurCodeEnum);
-        public static readonly PropertyChangedEventArgs _Customers_DDOurCodeTextEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_DDOurCodeText);
-        public static readonly PropertyChangedEventArgs _Customers_DDOurParticularsEnumEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_DDOurParticularsEnum);
-        public static readonly PropertyChangedEventArgs _Customers_DDOurParticularsTextEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_DDOurParticularsText);
-        public static readonly PropertyChangedEventArgs _customers_CreateDDEntryInBankRecEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_CreateDDEntryInBankRec);
-        public static readonly PropertyChangedEventArgs _customers_printReceiptsEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_PrintReceipts);
-        public static readonly PropertyChangedEventArgs _customersPrintQuotesEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_PrintQuotes);
+        public static readonly PropertyChangedEventArgs _customers_AutoNumberCustomerAccountIDEventArgs;
+        public static readonly PropertyChangedEventArgs _customers_AutoBuildCustomerCodeEventArgs;
+        public static readonly PropertyChangedEventArgs _customers_DisplayTitleInAccountNameEventArgs;
+        public static readonly PropertyChangedEventArgs _customers_InvoiceMessageEventArgs;
+        public static readonly PropertyChangedEventArgs _customers_packingSlipMessageEventArgs;
+        public static readonly PropertyChangedEventArgs _customers_quoteMessageEventArgs;
+        public static readonly PropertyChangedEventArgs _customers_StatementCurrentMessageEventArgs;
+        public static readonly PropertyChangedEventArgs _customersStatement1MonthMessageEventArgs;
+        public static readonly PropertyChangedEventArgs _customers_Statement2MonthMessageEventArgs;
+        public static readonly PropertyChangedEventArgs _customers_Statement3MonthMessageEventArgs;
+        public static readonly PropertyChangedEventArgs _customers_DeferredPaymentMessageEventArgs;
+        public static readonly PropertyChangedEventArgs _customers_ddCustomerRefEnumEventArgs;
+        public static readonly PropertyChangedEventArgs _customers_ddCustomerRefTextEventArgs;
+        public static readonly PropertyChangedEventArgs _customers_ddCustomerCodeEnumEventArgs;
+        public static readonly PropertyChangedEventArgs _customers_ddCustomerCodeTextEventArgs;
+        public static readonly PropertyChangedEventArgs _customers_DDCustomerParticularsEnumEventArgs;
+        public static readonly PropertyChangedEventArgs _customers_ddCustomerParticularsTextEventArgs;
+        public static readonly PropertyChangedEventArgs _Customers_DDOurRefEnumEventArgs;
+        public static readonly PropertyChangedEventArgs _Customers_DDOurRefTextEventArgs;
+        public static readonly PropertyChangedEventArgs _Customers_DDOurCodeEnumEventArgs;
+        public static readonly PropertyChangedEventArgs _Customers_DDOurCodeTextEventArgs;
+        public static readonly PropertyChangedEventArgs _Customers_DDOurParticularsEnumEventArgs;
+        public static readonly PropertyChangedEventArgs _Customers_DDOurParticularsTextEventArgs;
+        public static readonly PropertyChangedEventArgs _customers_CreateDDEntryInBankRecEventArgs;
+        public static readonly PropertyChangedEventArgs _customers_printReceiptsEventArgs;
+        public static readonly PropertyChangedEventArgs _customersPrintQuotesEventArgs;
         /// <summary>
         /// This field also lacks the EventArgs suffix and is referenced by its name as it stands.
         /// </summary>
-        public static readonly PropertyChangedEventArgs _customersAllowAutoPayPartialInvoices = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_AllowAutoPayPartialInvoices);
-        public static readonly PropertyChangedEventArgs _customersConsolidateBackordersEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_ConsolidateBackorders);
-        public static readonly PropertyChangedEventArgs _customersPlaceBackOrdersOnHoldEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_PlaceBackOrdersOnHold);
-        public static readonly PropertyChangedEventArgs _customersIsMarketingTypeRequiredEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_IsMarketingTypeRequired);
-        public static readonly PropertyChangedEventArgs _customersUpdateDateOnOpenPendingInvoiceEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_UpdateDateOnOpenPendingInvoice);
-        public static readonly PropertyChangedEventArgs _customersIsSalesRepRequiredEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_IsSalesRepRequired);
-        public static readonly PropertyChangedEventArgs _customersPromptForMarketingWhenInvoicingEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_PromptForMarketingWhenInvoicing);
-        public static readonly PropertyChangedEventArgs _customers_scheduleBarcodesOnPackingSlipsEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_ScheduleBarcodesOnPackingSlips);
-        public static readonly PropertyChangedEventArgs _customersIsDeferredPaymentOptionActiveEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_IsDeferredPaymentOptionActive);
-        public static readonly PropertyChangedEventArgs _customersPromptForRefundEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_PromptForRefund);
-        public static readonly PropertyChangedEventArgs _customersConfirmPaymentMethodOnReceiveEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_ConfirmPaymentMethodOnReceive);
-        public static readonly PropertyChangedEventArgs _customersIsZipAreaCodeRequiredEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_IsZipAreaCodeRequired);
+        public static readonly PropertyChangedEventArgs _customersAllowAutoPayPartialInvoices;
+        public static readonly PropertyChangedEventArgs _customersConsolidateBackordersEventArgs;
+        public static readonly PropertyChangedEventArgs _customersPlaceBackOrdersOnHoldEventArgs;
+        public static readonly PropertyChangedEventArgs _customersIsMarketingTypeRequiredEventArgs;
+        public static readonly PropertyChangedEventArgs _customersUpdateDateOnOpenPendingInvoiceEventArgs;
+        public static readonly PropertyChangedEventArgs _customersIsSalesRepRequiredEventArgs;
+        public static readonly PropertyChangedEventArgs _customersPromptForMarketingWhenInvoicingEventArgs;
+        public static readonly PropertyChangedEventArgs _customers_scheduleBarcodesOnPackingSlipsEventArgs;
+        public static readonly PropertyChangedEventArgs _customersIsDeferredPaymentOptionActiveEventArgs;
+        public static readonly PropertyChangedEventArgs _customersPromptForRefundEventArgs;
+        public static readonly PropertyChangedEventArgs _customersConfirmPaymentMethodOnReceiveEventArgs;
+        public static readonly PropertyChangedEventArgs _customersIsZipAreaCodeRequiredEventArgs;
 
-        public static readonly PropertyChangedEventArgs _customersAgingEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_Aging);
-        public static readonly PropertyChangedEventArgs _customersAgingNumDaysEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_AgingNumDays);
-        public static readonly PropertyChangedEventArgs _customersDefaultPaymentTermTypeEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_DefaultPaymentTermType);
-        public static readonly PropertyChangedEventArgs _customerDefaultPaymentTermNumDaysEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_DefaultPaymentTermNumDays);
-        public static readonly PropertyChangedEventArgs _customerPaymentMessageEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_PaymentMessage);
-        public static readonly PropertyChangedEventArgs _customersQuotesValidNumDaysEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_QuotesValidNumDays);
-        public static readonly PropertyChangedEventArgs _customersYearsInvoicesKeptEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_YearsInvoicesKept);
-        public static readonly PropertyChangedEventArgs _customersYearsTransactionsKeptEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_YearsTransactionsKept);
-        public static readonly PropertyChangedEventArgs _customersDiscountTypeEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_DiscountType);
-        public static readonly PropertyChangedEventArgs _customersAllowDiscountsEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_AllowDiscounts);
-        public static readonly PropertyChangedEventArgs _customersActivateBackordersEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_ActivateBackorders);
-        public static readonly PropertyChangedEventArgs _customersAllowInvoiceNumOverwriteEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_AllowInvoiceNumOverwrite);
-        public static readonly PropertyChangedEventArgs _customersAllowRatesOverwriteEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_AllowRatesOverwrite);
-        public static readonly PropertyChangedEventArgs _customersWarnWhenSellingBelowCostEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_WarnWhenSellingBelowCost);
-        public static readonly PropertyChangedEventArgs _customersAskForCostWhenNoCostEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_AskForCostWhenNoCost);
-        public static readonly PropertyChangedEventArgs _customersAskForCostWhenUsingGLAccountsEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_AskForCostWhenUsingGLAccounts);
-        public static readonly PropertyChangedEventArgs _customersPlacePendingInvoicesOnHoldEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_PlacePendingInvoicesOnHold);
-        public static readonly PropertyChangedEventArgs _customersPrintPackingSlipsWhenSavingEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_PrintPackingSlipsWhenSaving);
-        public static readonly PropertyChangedEventArgs _customersPrintPackingSlipsWhenPostingEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_PrintPackingSlipsWhenPosting);
-        public static readonly PropertyChangedEventArgs _customersPrintInvoicesWhenSavingEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_PrintInvoicesWhenSaving);
-        public static readonly PropertyChangedEventArgs _customersPrintInvoicesWhenPostingEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_PrintInvoicesWhenPosting);
-        public static readonly PropertyChangedEventArgs _customersEmailPackingSlipsWhenSavingEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_EmailPackingSlipsWhenSaving);
-        public static readonly PropertyChangedEventArgs _customersEmailPackingSlipsWhenPostingEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_EmailPackingSlipsWhenPosting);
-        public static readonly PropertyChangedEventArgs _customersSubtractTaxWhenInternationalCustomerEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_SubtractTaxWhenInternationalCustomer);
-        public static readonly PropertyChangedEventArgs _customersPromptForStaffCodeInvoiceQuotesEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_PromptForStaffCodeOnInvoiceAndQuotes);
-        public static readonly PropertyChangedEventArgs _customersPromptToOrderInsufficeientStockSavePostEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_InsufficientStockSavePostPrompt);
-        public static readonly PropertyChangedEventArgs _customersShowLoyaltyInfoOnInvoicesEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_ShowLoyaltyInfoOnInvoices);
-        public static readonly PropertyChangedEventArgs _customersCheckForDuplicateOrderNumWhenInvoicingEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_CheckForDuplicateOrderNumWhenInvoicing);
-        public static readonly PropertyChangedEventArgs _customers_CheckForDuplicateOrderNumOnBackordersEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_CheckForDuplicateOrderNumOnBackorders);
-        public static readonly PropertyChangedEventArgs _customersShowSellingUnitsOnInvoiceQuoteScreenEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_ShowSellingUnitsOnInvoice);
-        public static readonly PropertyChangedEventArgs _customersShowKitsetBuildupOnPackingSlipsEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_ShowKitsetBuildupOnPackingSlips);
-        public static readonly PropertyChangedEventArgs _customers_ShowKitsetBuildupOnInvoicesEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_ShowKitsetBuildupOnInvoices);
-        public static readonly PropertyChangedEventArgs _customers_PromptForItemDetailWhenPostingInvoiceEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_PromptForItemDetailWhenPostingInvoice);
-        public static readonly PropertyChangedEventArgs _customersPromptToLoadIndividualComponentsOnInvoiceEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_PromptToLoadIndividualComponentsOnInvoice);
-        public static readonly PropertyChangedEventArgs _customers_PromptForLocationWhenInvoicingEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_PromptForLocationWhenInvoicing);
-        public static readonly PropertyChangedEventArgs _customers_FillBackordersCompletelyEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_FillBackordersCompletely);
+        public static readonly PropertyChangedEventArgs _customersAgingEventArgs;
+        public static readonly PropertyChangedEventArgs _customersAgingNumDaysEventArgs;
+        public static readonly PropertyChangedEventArgs _customersDefaultPaymentTermTypeEventArgs;
+        public static readonly PropertyChangedEventArgs _customerDefaultPaymentTermNumDaysEventArgs;
+        public static readonly PropertyChangedEventArgs _customerPaymentMessageEventArgs;
+        public static readonly PropertyChangedEventArgs _customersQuotesValidNumDaysEventArgs;
+        public static readonly PropertyChangedEventArgs _customersYearsInvoicesKeptEventArgs;
+        public static readonly PropertyChangedEventArgs _customersYearsTransactionsKeptEventArgs;
+        public static readonly PropertyChangedEventArgs _customersDiscountTypeEventArgs;
+        public static readonly PropertyChangedEventArgs _customersAllowDiscountsEventArgs;
+        public static readonly PropertyChangedEventArgs _customersActivateBackordersEventArgs;
+        public static readonly PropertyChangedEventArgs _customersAllowInvoiceNumOverwriteEventArgs;
+        public static readonly PropertyChangedEventArgs _customersAllowRatesOverwriteEventArgs;
+        public static readonly PropertyChangedEventArgs _customersWarnWhenSellingBelowCostEventArgs;
+        public static readonly PropertyChangedEventArgs _customersAskForCostWhenNoCostEventArgs;
+        public static readonly PropertyChangedEventArgs _customersAskForCostWhenUsingGLAccountsEventArgs;
+        public static readonly PropertyChangedEventArgs _customersPlacePendingInvoicesOnHoldEventArgs;
+        public static readonly PropertyChangedEventArgs _customersPrintPackingSlipsWhenSavingEventArgs;
+        public static readonly PropertyChangedEventArgs _customersPrintPackingSlipsWhenPostingEventArgs;
+        public static readonly PropertyChangedEventArgs _customersPrintInvoicesWhenSavingEventArgs;
+        public static readonly PropertyChangedEventArgs _customersPrintInvoicesWhenPostingEventArgs;
+        public static readonly PropertyChangedEventArgs _customersEmailPackingSlipsWhenSavingEventArgs;
+        public static readonly PropertyChangedEventArgs _customersEmailPackingSlipsWhenPostingEventArgs;
+        public static readonly PropertyChangedEventArgs _customersSubtractTaxWhenInternationalCustomerEventArgs;
+        public static readonly PropertyChangedEventArgs _customersPromptForStaffCodeInvoiceQuotesEventArgs;
+        public static readonly PropertyChangedEventArgs _customersPromptToOrderInsufficeientStockSavePostEventArgs;
+        public static readonly PropertyChangedEventArgs _customersShowLoyaltyInfoOnInvoicesEventArgs;
+        public static readonly PropertyChangedEventArgs _customersCheckForDuplicateOrderNumWhenInvoicingEventArgs;
+        public static readonly PropertyChangedEventArgs _customers_CheckForDuplicateOrderNumOnBackordersEventArgs;
+        public static readonly PropertyChangedEventArgs _customersShowSellingUnitsOnInvoiceQuoteScreenEventArgs;
+        public static readonly PropertyChangedEventArgs _customersShowKitsetBuildupOnPackingSlipsEventArgs;
+        public static readonly PropertyChangedEventArgs _customers_ShowKitsetBuildupOnInvoicesEventArgs;
+        public static readonly PropertyChangedEventArgs _customers_PromptForItemDetailWhenPostingInvoiceEventArgs;
+        public static readonly PropertyChangedEventArgs _customersPromptToLoadIndividualComponentsOnInvoiceEventArgs;
+        public static readonly PropertyChangedEventArgs _customers_PromptForLocationWhenInvoicingEventArgs;
+        public static readonly PropertyChangedEventArgs _customers_FillBackordersCompletelyEventArgs;
 
-        public static readonly PropertyChangedEventArgs _customers_DefaultOverdueInterestRateEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_DefaultOverdueInterestRate);
+        public static readonly PropertyChangedEventArgs _customers_DefaultOverdueInterestRateEventArgs;
 
         // Fields for which mandatory or not
-        public static readonly PropertyChangedEventArgs _isCustomerTypeCompulsoryEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_IsCustomerTypeCompulsory);
-        public static readonly PropertyChangedEventArgs _isCustomerGroupCompulsoryEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_IsGroupCompulsory);
-        public static readonly PropertyChangedEventArgs _isCustomerSalesRepCompulsoryEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_IsSalesRepCompulsory);
-        public static readonly PropertyChangedEventArgs _isCustomerManagerCompulsoryEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_IsManagerCompulsory);
-        public static readonly PropertyChangedEventArgs _isCustomerAddress1CompulsoryEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_IsAddress1Compulsory);
-        public static readonly PropertyChangedEventArgs _isCustomerAddress2CompulsoryEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_IsAddress2Compulsory);
-        public static readonly PropertyChangedEventArgs _isCustomerPostCodeCompulsoryEventArgs = ObservableHelper.CreateArgs<DOApplicationSettingContext>(x => x.Customer_IsPostcodeCompulsory);
+        public static readonly PropertyChangedEventArgs _isCustomerTypeCompulsoryEventArgs;
+        public static readonly PropertyChangedEventArgs _isCustomerGroupCompulsoryEventArgs;
+        public static readonly PropertyChangedEventArgs _isCustomerSalesRepCompulsoryEventArgs;
+        public static readonly PropertyChangedEventArgs _isCustomerManagerCompulsoryEventArgs;
+        public static readonly PropertyChangedEventArgs _isCustomerAddress1CompulsoryEventArgs;
+        public static readonly PropertyChangedEventArgs _isCustomerAddress2CompulsoryEventArgs;
+        public static readonly PropertyChangedEventArgs _isCustomerPostCodeCompulsoryEventArgs;
 
         #endregion
 
