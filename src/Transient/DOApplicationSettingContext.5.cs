@@ -119,17 +119,13 @@ namespace Mellelix.DataObjects.Transient
             }
         }
 
-        /// <summary>
-        /// The key string in the getter and setter decides what this property reads and writes. Its
-        /// event args decide which binding refreshes.
-        /// </summary>
         public virtual bool Customers_PrintPackingSlipsWhenPosting
         {
-            get { return (bool)GetApplicationSettingValue("Customers.PrintInvoicesWhenPosting", typeof(bool)); }
+            get { return (bool)GetApplicationSettingValue("Customers.PrintPackingSlipsWhenPosting", typeof(bool)); }
             set
             {
-                if ((bool)GetApplicationSettingValue("Customers.PrintInvoicesWhenPosting", typeof(bool)) == value) return;
-                SetApplicationSettingValue("Customers.PrintInvoicesWhenPosting", value);
+                if ((bool)GetApplicationSettingValue("Customers.PrintPackingSlipsWhenPosting", typeof(bool)) == value) return;
+                SetApplicationSettingValue("Customers.PrintPackingSlipsWhenPosting", value);
                 NotifyPropertyChanged(_customersPrintPackingSlipsWhenPostingEventArgs);
             }
         }

@@ -274,9 +274,7 @@ namespace Mellelix.DataObjects.Transient
             _customers_PromptForItemDetailWhenPostingInvoiceEventArgs = InfObservableHelper.CreateArgs<DOApplicationSettingContext>(x => (object)x.Customers_PromptForItemDetailWhenPostingInvoice);
             _customersPromptToLoadIndividualComponentsOnInvoiceEventArgs = InfObservableHelper.CreateArgs<DOApplicationSettingContext>(x => (object)x.Customers_PromptToLoadIndividualComponentsOnInvoice);
             _customers_PromptForLocationWhenInvoicingEventArgs = InfObservableHelper.CreateArgs<DOApplicationSettingContext>(x => (object)x.Customers_PromptForLocationWhenInvoicing);
-            // This lambda names the same property as the line above it, so both fields carry that
-            // one property's name.
-            _customers_FillBackordersCompletelyEventArgs = InfObservableHelper.CreateArgs<DOApplicationSettingContext>(x => (object)x.Customers_PromptForLocationWhenInvoicing);
+            _customers_FillBackordersCompletelyEventArgs = InfObservableHelper.CreateArgs<DOApplicationSettingContext>(x => (object)x.Customers_FillBackordersCompletely);
             _customers_DefaultOverdueInterestRateEventArgs = InfObservableHelper.CreateArgs<DOApplicationSettingContext>(x => (object)x.Customers_DefaultOverdueInterestRate);
             // The compulsory-field flags each raise a change for one customer field. Validation
             // that depends on these flags needs a listener on each flag it reads.
