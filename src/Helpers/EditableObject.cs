@@ -54,8 +54,8 @@ namespace Mellelix.DataObjects.Helpers
         protected virtual Dictionary<string, object> GetFieldValues()
         {
             // Every property getter runs here, including non-public ones; a getter that throws
-            // aborts BeginEdit, and an indexed property would fail because no index is passed.
-            return GetType().GetProperties(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).Select(fi => new KeyValuePair<string, object>(fi.Name, fi.GetValue(this, null))).ToDictionary(k => k.Key, k => k.Value);
+            // aborts BeginEdit. Indexed properties are left out, as they have no single value.
+            return GetType().GetProperties(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).Where(fi => fi.GetIndexParameters().Length == 0).Select(fi => new KeyValuePair<string, object>(fi.Name, fi.GetValue(this, null))).ToDictionary(k => k.Key, k => k.Value);
         }
 
         protected virtual void RestoreFieldValues(Dictionary<string, object> fieldValues)
@@ -63,7 +63,7 @@ namespace Mellelix.DataObjects.Helpers
             if (fieldValues != null)
                 foreach (var pi in this.GetType().GetProperties(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public))
                 {
-                    if (fieldValues.TryGetValue(pi.Name, out object val))
+                    if (pi.GetIndexParameters().Length == 0 && fieldValues.TryGetValue(pi.Name, out object val))
                     {
                         // Read-only properties are captured but skipped on restore, so their
                         // values keep any change made during the edit.
