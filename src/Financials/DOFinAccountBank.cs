@@ -163,7 +163,7 @@ namespace Mellelix.DataObjects.Financials
 
                 if (_creditCardNumber.Length < 4)
                 {
-                    _creditCardNumber.PadLeft(4, '0');
+                    _creditCardNumber = _creditCardNumber.PadLeft(4, '0');
                 }
 
                 // Keeps only the trailing four characters. For example, "4111222233334444" becomes
