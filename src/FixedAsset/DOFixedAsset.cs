@@ -185,8 +185,7 @@ namespace Mellelix.DataObjects.FixedAsset
         public static readonly PropertyChangedEventArgs _lookupExternalIDEventArgs = InfObservableHelper.CreateArgs<DOFixedAssetTypeDepreciation>(x => x.LookupExternalID);
 
         /// <summary>
-        /// Whatever the setter is given, only non-negative values are stored, and positive inputs
-        /// are capped at 1.
+        /// Whatever the setter is given, only non-negative values are stored, capped at 1.
         /// </summary>
         double _depreciationRate;
         [DataMember]
@@ -208,9 +207,10 @@ namespace Mellelix.DataObjects.FixedAsset
                     // -0.25 is stored as 0.25.
                     value *= -1;
                 }
-                else if (value > 1)
+                if (value > 1)
                 {
-                    // A rate above 1 is capped. For example, 1.5 is stored as 1.
+                    // A rate above 1, whatever its sign was, is capped. For example, 1.5 and -1.5
+                    // are stored as 1.
                     value = 1;
                 }
 
