@@ -15,12 +15,12 @@ namespace Mellelix.CommonUtilities
         /// <summary>
         /// The one format in which the system writes and reads dates as text.
         /// </summary>
-        public const string SystemDateTimeFormat = "yyyy-MM-dd'T'HH:mm:ss.FFFFFFF";
+        internal const string SystemDateTimeFormat = "yyyy-MM-dd'T'HH:mm:ss.FFFFFFF";
 
         /// <summary>
         /// The mask used for a country that has no entry below; it takes up to 14 digits.
         /// </summary>
-        public const string DefaultPhoneMask = "##############";
+        private const string DefaultPhoneMask = "##############";
 
         /// <summary>
         /// Phone masks by country name: the first for a fixed line, the second for a mobile.
