@@ -56,7 +56,9 @@ namespace Mellelix.CommonUtilities
 
     public enum CashbookImportAssignToType
     {
-        None = 0
+        None = 0,
+        GL_Account = 1,
+        Customer = 2
     }
 
     public enum CSVImportSystemRules
@@ -69,8 +71,8 @@ namespace Mellelix.CommonUtilities
         None = 0,
         Organization,
         Person,
-        Corporate,
-        SoleTrader
+        Corporate = Organization,
+        SoleTrader = Person
     }
 
     public enum CustomerAgingMethod
@@ -155,7 +157,8 @@ namespace Mellelix.CommonUtilities
 
     public enum CustomFieldSize
     {
-        Standard = 0
+        Standard = 0,
+        Large = 1
     }
 
     public enum CustomFieldType

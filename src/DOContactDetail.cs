@@ -801,9 +801,9 @@ namespace Mellelix.DataObjects
 
                 _country = value;
 
-                CountryID = value.CountryID;
+                CountryID = value == null ? 0 : value.CountryID;
                 // Assigning Country also overwrites CountryID, so the two stay in step whenever
-                // Country is set through this property.
+                // Country is set through this property; clearing Country gives CountryID 0.
                 NotifyPropertyChanged(_countryEventArgs);
             }
         }

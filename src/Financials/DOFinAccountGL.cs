@@ -640,6 +640,7 @@ namespace Mellelix.DataObjects.Financials
                 NotifyPropertyChanged(_totallingAddToAccountsEventArgs);
                 // AddsToAccountsDescription is derived from this list, so binding clients are also
                 // told to re-read it when the list instance is replaced.
+                _addsToAccountsDescription = string.Empty;
                 NotifyPropertyChanged(_addsToAccountsDescriptionEventArgs);
             }
         }

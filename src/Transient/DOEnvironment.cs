@@ -32,7 +32,18 @@ namespace Mellelix.DataObjects.Transient
         [DataMember]
         public String UserName { get; set; }
 
-        [DataMember]
+        [IgnoreDataMember]
         public CultureInfo CurrentCulture { get; set; }
+
+        /// <summary>
+        /// DataContractSerializer cannot write a CultureInfo, so the culture crosses the service
+        /// boundary as its name, for example "fr-FR".
+        /// </summary>
+        [DataMember(Name = "CurrentCulture")]
+        private String CurrentCultureName
+        {
+            get { return this.CurrentCulture.Name; }
+            set { this.CurrentCulture = new CultureInfo(value); }
+        }
     }
 }

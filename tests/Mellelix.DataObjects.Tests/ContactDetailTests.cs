@@ -64,5 +64,18 @@ namespace Mellelix.DataObjects.Tests
             contact.PhoneHomeMobile = "0412345678";
             Assert.Equal("0412-345-678", contact.PhoneHomeMobileDisplay);
         }
+
+        [Fact]
+        public void CancellingAPickedCountryClearsItAgain()
+        {
+            var contact = new DOContactDetail();
+            contact.BeginEdit();
+            contact.Country = new DOCountry { CountryID = 61, Name = "Australia" };
+
+            contact.CancelEdit();
+
+            Assert.Null(contact.Country);
+            Assert.Equal(0, contact.CountryID);
+        }
     }
 }

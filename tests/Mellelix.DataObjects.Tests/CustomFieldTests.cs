@@ -20,8 +20,8 @@ namespace Mellelix.DataObjects.Tests
         [Fact]
         public void OnlyTextFieldsKeepANonStandardSize()
         {
-            var field = new DOCustomField { FieldSize = (CustomFieldSize)1 };
-            Assert.Equal((CustomFieldSize)1, field.FieldSize);
+            var field = new DOCustomField { FieldSize = CustomFieldSize.Large };
+            Assert.Equal(CustomFieldSize.Large, field.FieldSize);
 
             field.FieldType = CustomFieldType.Number;
 

@@ -30,9 +30,12 @@ namespace Mellelix.DataObjects.Tests
         [Fact]
         public void BackorderResultNamesAndStatus()
         {
-            var corporate = new DOCustomerBackorderResult { CustomerAccountType = CustomerAccountType.Corporate, CompanyName = "Acme Ltd", FirstName = "Ann", LastName = "Lee" };
-            var soleTrader = new DOCustomerBackorderResult { CustomerAccountType = CustomerAccountType.SoleTrader, CompanyName = "Acme Ltd", FirstName = "Ann" };
+            // The customer's stored account type names it both as a customer and on a back-order row.
+            var customer = new DOCustomer { CustomerAccountType = CustomerAccountType.Organization, TradingName = "Acme Ltd", ContactDetail = new DOContactDetail() };
+            var corporate = new DOCustomerBackorderResult { CustomerAccountType = customer.CustomerAccountType, CompanyName = "Acme Ltd", FirstName = "Ann", LastName = "Lee" };
+            var soleTrader = new DOCustomerBackorderResult { CustomerAccountType = CustomerAccountType.Person, CompanyName = "Acme Ltd", FirstName = "Ann" };
 
+            Assert.Equal(customer.CustomerDisplayName, corporate.CustomerDisplayName);
             Assert.Equal("Acme Ltd", corporate.CustomerDisplayName);
             Assert.Equal("Ann Lee", corporate.FullName);
             Assert.Equal("Ann", soleTrader.CustomerDisplayName);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using Mellelix.CommonUtilities;
 using Mellelix.DataObjects;
 using Mellelix.DataObjects.Customers;
@@ -95,6 +96,18 @@ namespace Mellelix.DataObjects.Tests
             Assert.Equal(2.5m, productBack.AverageShippingCost);
             Assert.Equal(1200.5, assetBack.PurchaseValue);
             Assert.Equal(asset.FinancePaymentFreq, assetBack.FinancePaymentFreq);
+        }
+
+        [Fact]
+        public void AnEnvironmentCrossesTheServiceBoundaryWithItsCulture()
+        {
+            var environment = new DOEnvironment { CurrentCulture = new CultureInfo("fr-FR") };
+
+            var back = TestHelpers.RoundTrip(environment);
+
+            Assert.Equal(Environment.MachineName, back.MachineName);
+            Assert.Equal(Environment.UserName, back.UserName);
+            Assert.Equal("fr-FR", back.CurrentCulture.Name);
         }
 
         [Fact]

@@ -246,7 +246,12 @@ namespace Mellelix.DataObjects.Tests
             rule.FixedAmount = 10;
             Assert.Equal(0, rule.Percentage);
             Assert.Equal(10, rule.FixedAmount);
-            Assert.Equal("None", rule.ProcessTypeDisplay);
+
+            rule.ProcessType = CashbookImportAssignToType.GL_Account;
+            Assert.Equal("GL Account", rule.ProcessTypeDisplay);
+            rule.ProcessTypeDisplay = "customer";
+            Assert.Equal(CashbookImportAssignToType.Customer, rule.ProcessType);
+            Assert.Equal("Customer", rule.ProcessTypeDisplay);
         }
 
         [Fact]
@@ -350,6 +355,10 @@ namespace Mellelix.DataObjects.Tests
                 TotalingAddToAccounts = new List<DOFinAccountGL> { new DOFinAccountGL { AccountCode = "1000", Name = "Cash" }, new DOFinAccountGL { AccountCode = "1100", Name = "Bank" } }
             };
             Assert.Equal("1000 - Cash; 1100 - Bank", account.AddsToAccountsDescription);
+            account.TotalingAddToAccounts = new List<DOFinAccountGL> { new DOFinAccountGL { AccountCode = "2000", Name = "Loans" } };
+            Assert.Equal("2000 - Loans", account.AddsToAccountsDescription);
+            account.TotalingAddToAccounts = new List<DOFinAccountGL>();
+            Assert.Equal(string.Empty, account.AddsToAccountsDescription);
 
             var accounts = new List<DOFinAccountGL> { new DOFinAccountGL { AccountCode = "B", SortNumber = 2 }, new DOFinAccountGL { AccountCode = "A", SortNumber = 1.5 } };
             accounts.Sort((x, y) => x.CompareTo(y));
