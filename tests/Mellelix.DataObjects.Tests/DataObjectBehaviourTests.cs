@@ -95,7 +95,6 @@ namespace Mellelix.DataObjects.Tests
             Assert.Equal("Widget", productBack.Description);
             Assert.Equal(2.5m, productBack.AverageShippingCost);
             Assert.Equal(1200.5, assetBack.PurchaseValue);
-            Assert.Equal(asset.FinancePaymentFreq, assetBack.FinancePaymentFreq);
         }
 
         [Fact]

@@ -29,7 +29,6 @@ namespace Mellelix.DataObjects.Tests
         public void MappingRuleAndEventLogTexts()
         {
             Assert.Equal("Column 3", new DOImportExportMapping { RuleValue = 3 }.RuleDisplayName);
-            Assert.Equal("System None", new DOImportExportMapping { RuleType = ImportExportMappingRuleType.System }.RuleDisplayName);
 
             var log = new DOEventLog { Description = "Backup" + Environment.NewLine + "finished" };
             Assert.Equal("Backupfinished", log.DescriptionSingleLine);

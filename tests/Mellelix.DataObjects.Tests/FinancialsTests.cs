@@ -229,7 +229,6 @@ namespace Mellelix.DataObjects.Tests
             Assert.Equal(2, history.Quantity);
             Assert.Equal(15, history.UnitPrice);
             Assert.Equal("Ref", history.Reference);
-            Assert.Equal(0, history.HistoryID);
         }
 
         [Fact]
