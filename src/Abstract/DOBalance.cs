@@ -425,8 +425,8 @@ namespace Mellelix.DataObjects.Abstract
         }
 
         /// <summary>
-        /// Returns the balance for the month containing balanceDate. Any date before Year, or at or
-        /// after one year from Year, yields 0.
+        /// Returns the balance for the month containing balanceDate. Any date before Year, or in or
+        /// after the calendar month one year from Year, yields 0.
         /// </summary>
         public virtual double GetMonthBalance(DateTime balanceDate)
         {
@@ -437,7 +437,7 @@ namespace Mellelix.DataObjects.Abstract
             if (balanceDate.Date >= this.Year.Date)
             {
                 //Ensure that our balance date is before the boundary of this balance
-                if (balanceDate < this.Year.AddYears(1))
+                if (balanceDate < new DateTime(this.Year.Year, this.Year.Month, 1).AddYears(1))
                 {
                     // The array order must match the offset from GetMonthOffset, with index 0 for
                     // the month of Year.
@@ -469,7 +469,7 @@ namespace Mellelix.DataObjects.Abstract
             if (balanceDate.Date >= this.Year.Date)
             {
                 //Ensure that our balance date is before the boundary of this balance
-                if (balanceDate < this.Year.AddYears(1))
+                if (balanceDate < new DateTime(this.Year.Year, this.Year.Month, 1).AddYears(1))
                 {
 
                     //get the applicable month offset + 1

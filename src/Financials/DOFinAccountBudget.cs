@@ -577,9 +577,9 @@ namespace Mellelix.DataObjects.Financials
 
             if (budgetDate.Date >= FinancialYear.Date)
             {
-                // The upper bound is exclusive and compares the full date and time, while the
-                // lower bound compares dates only. A date outside the year returns zero.
-                if (budgetDate < FinancialYear.AddYears(1))
+                // The upper bound is exclusive and is the first day of the month one year on, while
+                // the lower bound compares dates only. A date outside the year returns zero.
+                if (budgetDate < new DateTime(FinancialYear.Year, FinancialYear.Month, 1).AddYears(1))
                 {
                     // The array order matches the offset returned by GetMonthOffset, with index 0
                     // as Period1.

@@ -49,6 +49,10 @@ namespace Mellelix.DataObjects.Tests
             Assert.Equal(14, balance.Month4);
             Assert.False(balance.ModifyMonthBalance(new DateTime(2024, 4, 1), 10));
             Assert.Equal(88, balance.Total);
+
+            var midMonth = new DOFinAccountBalance { Year = new DateTime(2023, 4, 15), Month1 = 1 };
+            Assert.Equal(0, midMonth.GetMonthBalance(new DateTime(2024, 4, 10)));
+            Assert.False(midMonth.ModifyMonthBalance(new DateTime(2024, 4, 10), 10));
         }
 
         [Fact]
@@ -113,6 +117,7 @@ namespace Mellelix.DataObjects.Tests
 
             Assert.Equal(9, budget.GetMonthBudget(new DateTime(2024, 3, 10)));
             Assert.Equal(0, budget.GetMonthBudget(new DateTime(2024, 7, 1)));
+            Assert.Equal(0, new DOFinAccountBudget { FinancialYear = new DateTime(2023, 7, 15), Period1 = 1 }.GetMonthBudget(new DateTime(2024, 7, 10)));
             Assert.Equal(6, budget.GetTotalBudgetBetweenDates(new DateTime(2023, 7, 1), new DateTime(2023, 10, 1)));
             Assert.Equal(0, budget.GetTotalBudgetBetweenDates(new DateTime(2023, 7, 1), new DateTime(2023, 7, 1)));
             Assert.Equal(0, budget.GetTotalBudgetBetweenDates(new DateTime(2023, 6, 1), new DateTime(2023, 10, 1)));
