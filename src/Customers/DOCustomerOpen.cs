@@ -155,9 +155,9 @@ namespace Mellelix.DataObjects.Customers
             {
                 if (this._credit == value) return;
                 this._credit = value;
-                // Credit is an input to Balance, but only Credit's own change is raised here.
-                // Listeners showing Balance get no Balance notification from this setter.
+                // Credit is an input to Balance, so listeners are told Balance changed as well.
                 NotifyPropertyChanged(DOCustomerOpen._creditEventArgs);
+                NotifyPropertyChanged(_balanceEventArgs);
             }
         }
         private decimal _credit;
@@ -170,9 +170,10 @@ namespace Mellelix.DataObjects.Customers
             {
                 if (this._paidAmount == value) return;
                 this._paidAmount = value;
-                // PaidAmount is an input to Balance, but only PaidAmount's own change is raised
-                // here.
+                // PaidAmount is an input to Balance, so listeners are told Balance changed as
+                // well.
                 NotifyPropertyChanged(DOCustomerOpen._paidAmountEventArgs);
+                NotifyPropertyChanged(_balanceEventArgs);
             }
         }
         private decimal _paidAmount;

@@ -71,6 +71,10 @@ namespace Mellelix.DataObjects.Tests
 
             var open = new DOCustomerOpen { Credit = 100, Discount = 5, PostedAmount = 20, PaidAmount = 30 };
             Assert.Equal(45m, open.Balance);
+            var changes = TestHelpers.RecordChanges(open);
+            open.Credit = 90;
+            open.PaidAmount = 25;
+            Assert.Equal(new[] { "Credit", "Balance", "PaidAmount", "Balance" }, changes);
 
             var balances = new DOCustomerBalances { BalanceForward = 10, BalanceCurrent = 20, BalancePeriod1 = 30, BalancePeriod2 = 40, BalancePeriod3 = 50 };
             Assert.Equal(150m, balances.TotalDue);
