@@ -275,9 +275,9 @@ namespace Mellelix.DataObjects
           }
           else if (CustomField.FieldType == CustomFieldType.Date)
           {
-            // Dates on or outside the global minimum and maximum bounds count as missing; both
-            // ends are excluded.
-            if (((DateTime)ValueObj <= GlobalConstants.MinimumDate || (DateTime)ValueObj >= GlobalConstants.MaximumDate))
+            // A Value never set, and dates on or outside the global minimum and maximum bounds,
+            // count as missing; both ends are excluded.
+            if (Value == null || ((DateTime)ValueObj <= GlobalConstants.MinimumDate || (DateTime)ValueObj >= GlobalConstants.MaximumDate))
             {
               returnValue = GetErrorDescription();
               IsValid = false;

@@ -60,6 +60,7 @@ namespace Mellelix.DataObjects.Tests
             Assert.True(text.IsValid);
 
             var date = new DOCustomFieldValue { CustomField = new DOCustomField { FieldType = CustomFieldType.Date, IsRequired = true } };
+            Assert.Equal("Custom Field cannot be blank.", date["Value"]);
             date.Value = "";
             Assert.Equal("Custom Field cannot be blank.", date["Value"]);
             Assert.False(date.IsValid);
