@@ -165,9 +165,9 @@ namespace Mellelix.DataObjects
         private string _descriptionShort;
         public virtual string DescriptionSingleLine
         {
-            // Throws when Description is null. Only the current platform's newline sequence is
-            // removed; for example "a\r\nb" becomes "ab" on Windows, while a lone "\n" is kept.
-            get { return this.Description.Replace(Environment.NewLine, ""); }
+            // Returns null when Description is null. Only the current platform's newline sequence
+            // is removed; for example "a\r\nb" becomes "ab" on Windows, while a lone "\n" is kept.
+            get { return this.Description == null ? null : this.Description.Replace(Environment.NewLine, ""); }
             set
             {
                 if (_descriptionShort == value) return;

@@ -32,6 +32,7 @@ namespace Mellelix.DataObjects.Tests
 
             var log = new DOEventLog { Description = "Backup" + Environment.NewLine + "finished" };
             Assert.Equal("Backupfinished", log.DescriptionSingleLine);
+            Assert.Null(new DOEventLog().DescriptionSingleLine);
         }
 
         [Fact]
