@@ -485,7 +485,7 @@ namespace Mellelix.DataObjects
 		/// <summary>
 		/// IDataErrorInfo indexer, so bound screens call it once per field name. It returns null
 		/// when the field is valid. It also sets IsValid as a side effect, so IsValid reflects only
-		/// the last field that was checked. When the parameter is not required, every field passes
+		/// the last date field that was checked. When the parameter is not required, every field passes
 		/// and IsValid is reset to true.
 		/// </summary>
 		public virtual string this[string name]
@@ -523,10 +523,13 @@ namespace Mellelix.DataObjects
 
 					// Any non-blank message marks the parameter invalid. Keep the messages
 					// non-empty, or a failure would read as valid.
-					if (String.IsNullOrWhiteSpace(result))
-						IsValid = true;
-					else
-						IsValid = false;
+					if (name == "DateTimeValue" || name == "DateTimeValueTo")
+					{
+						if (String.IsNullOrWhiteSpace(result))
+							IsValid = true;
+						else
+							IsValid = false;
+					}
 				}
 				else
 					IsValid = true;

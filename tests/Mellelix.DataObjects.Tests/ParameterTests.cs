@@ -27,6 +27,7 @@ namespace Mellelix.DataObjects.Tests
             var range = new DOReportParameter { IsRequired = true, ParameterType = ReportParameterType.DateRange, DataType = ReportDataType.Datetime };
 
             Assert.Equal("Date cannot be empty.", range["DateTimeValue"]);
+            Assert.Null(range["Value"]);
             Assert.False(range.IsValid);
 
             range.DateTimeValue = new DateTime(2024, 3, 1);
