@@ -364,7 +364,7 @@ namespace Mellelix.DataObjects.Financials
 
                 // After the account notification, the ID is synced from the new account, which
                 // raises AccountID's own notification only when the ID differs.
-                if (AccountID != value.AccountID)
+                if (value != null && AccountID != value.AccountID)
                 {
                     AccountID = value.AccountID;
                 }
@@ -388,7 +388,7 @@ namespace Mellelix.DataObjects.Financials
                 NotifyPropertyChanged(_budgetTypeEventArgs);
                 // This keeps BudgetTypeID in step with the lookup object. The ID's notification
                 // follows the BudgetType notification.
-                if (BudgetTypeID != value.LookupID)
+                if (value != null && BudgetTypeID != value.LookupID)
                 {
                     BudgetTypeID = value.LookupID;
                 }
@@ -412,7 +412,7 @@ namespace Mellelix.DataObjects.Financials
                 NotifyPropertyChanged(_branchEventArgs);
                 // This keeps BranchID in step with the lookup object. The ID's notification
                 // follows the Branch notification.
-                if (BranchID != value.LookupID)
+                if (value != null && BranchID != value.LookupID)
                 {
                     BranchID = value.LookupID;
                 }

@@ -96,6 +96,9 @@ namespace Mellelix.DataObjects.Tests
             budget.Period2 = 1.23456;
             Assert.Equal(1.235, budget.Period2);
             Assert.Equal(2.47, budget.Total, 10);
+
+            budget.Account = null;
+            Assert.Null(budget.Account);
         }
 
         [Fact]
