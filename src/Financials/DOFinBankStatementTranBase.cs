@@ -1175,7 +1175,7 @@ namespace Mellelix.DataObjects.Financials
     /// </summary>
     private void CalcUnitPrice(double value)
     {
-      if (value != 0)
+      if (value != 0 && Quantity != 0)
       {
         UnitPrice = value / Quantity;
       }

@@ -162,6 +162,9 @@ namespace Mellelix.DataObjects.Tests
 
             Assert.Equal(4, tran.UnitPrice);
             Assert.Equal(12, tran.Credit);
+
+            tran.Quantity = 0;
+            Assert.Equal(12, tran.Credit);
         }
 
         [Fact]
