@@ -215,15 +215,15 @@ namespace Mellelix.DataObjects.Products
         }
 
         /// <summary>
-        /// The getter always recomputes from the count and the snapshot, and needs
-        /// ProductStocktakeSnapshotObject to be set. Example: count 8, in stock 10, allocated 3
-        /// gives 8 - (10 - 3) = 1. A value assigned through the setter is stored in _difference but
-        /// never returned here; the setter only raises the change event.
+        /// The getter recomputes from the count and the snapshot when
+        /// ProductStocktakeSnapshotObject is set. Example: count 8, in stock 10, allocated 3 gives
+        /// 8 - (10 - 3) = 1. A value assigned through the setter is stored in _difference and
+        /// returned here only while there is no snapshot.
         /// </summary>
         [DataMember]
         public virtual decimal Difference
         {
-            get { return _productCount - (ProductStocktakeSnapshotObject.InStockQuantity - ProductStocktakeSnapshotObject.Allocated); }
+            get { return ProductStocktakeSnapshotObject == null ? _difference : _productCount - (ProductStocktakeSnapshotObject.InStockQuantity - ProductStocktakeSnapshotObject.Allocated); }
             set { _difference = value; NotifyPropertyChanged(_differenceEventArgs); }
         }
 

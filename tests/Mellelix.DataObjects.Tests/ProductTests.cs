@@ -198,6 +198,8 @@ namespace Mellelix.DataObjects.Tests
             Assert.False(product.HasBackgroundColour);
             product.UserProductCount = 3;
             Assert.True(product.HasBackgroundColour);
+
+            Assert.Equal(5m, TestHelpers.RoundTrip(new DOProductStocktakeProduct { Difference = 5 }).Difference);
         }
 
         #endregion
