@@ -358,10 +358,10 @@ namespace Mellelix.DataObjects.Products
         }
 
         /// <summary>
-        /// True only when TransactionDate is later than GlobalConstants.MinimumDate. PostedDate is
-        /// not read here, and a TransactionDate equal to MinimumDate counts as not posted.
+        /// True only when PostedDate is later than GlobalConstants.MinimumDate. TransactionDate is
+        /// not read here, and a PostedDate equal to MinimumDate counts as not posted.
         /// </summary>
-        public virtual bool IsPosted => TransactionDate > GlobalConstants.MinimumDate;
+        public virtual bool IsPosted => PostedDate > GlobalConstants.MinimumDate;
         #endregion
 
         /// <summary>

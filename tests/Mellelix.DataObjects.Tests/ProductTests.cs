@@ -66,8 +66,10 @@ namespace Mellelix.DataObjects.Tests
 
             Assert.False(transaction.IsPosted);
             transaction.TransactionDate = new System.DateTime(2024, 1, 15);
+            Assert.False(transaction.IsPosted);
+            transaction.PostedDate = new System.DateTime(2024, 1, 16);
             Assert.True(transaction.IsPosted);
-            transaction.TransactionDate = GlobalConstants.MinimumDate;
+            transaction.PostedDate = GlobalConstants.MinimumDate;
             Assert.False(transaction.IsPosted);
         }
 
