@@ -339,9 +339,8 @@ namespace Mellelix.DataObjects.Reporting
                     // first one found is used and the setter's value is then ignored on reads.
                     DOReportParameter groupByParameter = _parameters.FirstOrDefault(x=>x.ParameterType == Mellelix.CommonUtilities.ReportParameterType.GroupBy);
                     if(groupByParameter != null) {
-                        // Throws if the GroupBy parameter's Value is null, since ToString is
-                        // called on it directly.
-                        return groupByParameter.Value.ToString();
+                        // Returns null while the GroupBy parameter's Value is still unset.
+                        return groupByParameter.Value != null ? groupByParameter.Value.ToString() : null;
                     }
                 }
                 // Reached when there are no parameters or none is GroupBy; reads _parameters

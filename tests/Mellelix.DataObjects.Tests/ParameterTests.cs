@@ -55,6 +55,8 @@ namespace Mellelix.DataObjects.Tests
             Assert.Equal("stored.rpt", report.SelectedGroupByFileName);
             report.Parameters.Add(new DOReportParameter { ParameterType = ReportParameterType.GroupBy, Value = "ByCustomer.rpt" });
             Assert.Equal("ByCustomer.rpt", report.SelectedGroupByFileName);
+            report.Parameters[1].Value = null;
+            Assert.Null(report.SelectedGroupByFileName);
         }
 
         [Fact]
