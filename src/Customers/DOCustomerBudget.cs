@@ -6,8 +6,7 @@ namespace Mellelix.DataObjects.Customers
 {
     /// <summary>
     /// All data members here are set through their property setters when DataContractSerializer
-    /// rebuilds the object. Period amounts are rounded again on arrival using whatever decimal
-    /// state has been restored up to that point.
+    /// rebuilds the object. Period amounts arrive as stored and are not rounded again.
     /// </summary>
     [DataContract]
     public class DOCustomerBudget : DOBase
@@ -351,6 +350,23 @@ namespace Mellelix.DataObjects.Customers
         }
 
         /// <summary>
+        /// True while the data contract serializer is filling this instance.
+        /// </summary>
+        private bool _isDeserializing;
+
+        [OnDeserializing]
+        private void OnDeserializingBudget(StreamingContext context)
+        {
+            _isDeserializing = true;
+        }
+
+        [OnDeserialized]
+        private void OnDeserializedBudget(StreamingContext context)
+        {
+            _isDeserializing = false;
+        }
+
+        /// <summary>
         /// Rounds a period amount to the customer's standard decimals, or to four when
         /// StandardDecimalsSet is false. Math.Round with no mode uses banker's rounding, so a
         /// midpoint goes to the even digit: with two decimals 0.125 becomes 0.12. It also throws
@@ -358,6 +374,8 @@ namespace Mellelix.DataObjects.Customers
         /// </summary>
         private double RoundAmount(double value)
         {
+            if (_isDeserializing)
+                return value;
             // Unset decimals fall back to four places, e.g. 12.345678 is stored as 12.3457.
             if (!StandardDecimalsSet)
                 return Math.Round(value, 4);

@@ -469,7 +469,8 @@ namespace Mellelix.DataObjects.Staff
         /// <summary>
         /// The data contract serializer orders members alphabetically by default. This member
         /// therefore comes before Period1 to Period12, and its setter enables standard decimals
-        /// before those amounts are rounded.
+        /// before those amounts are assigned. Amounts read during deserialization are kept as
+        /// stored.
         /// </summary>
         public static readonly PropertyChangedEventArgs _numberOfStandardDecimalsEventArgs = InfObservableHelper.CreateArgs<DOStaffMemberBudget>(x => x.NumberOfStandardDecimals);
 
@@ -537,12 +538,34 @@ namespace Mellelix.DataObjects.Staff
         #region Private Methods
 
         /// <summary>
+        /// True while the data contract serializer is filling this instance.
+        /// </summary>
+        private bool _isDeserializing;
+
+        [OnDeserializing]
+        private void OnDeserializingBudget(StreamingContext context)
+        {
+            _isDeserializing = true;
+        }
+
+        [OnDeserialized]
+        private void OnDeserializedBudget(StreamingContext context)
+        {
+            _isDeserializing = false;
+        }
+
+        /// <summary>
         /// Math.Round with a digit count uses round-half-to-even. For example, 2.5 at 0 decimals
         /// gives 2, and 3.5 gives 4. A NumberOfStandardDecimals outside 0 to 15 makes Math.Round
         /// throw ArgumentOutOfRangeException, which fails the period setter.
         /// </summary>
         private double RoundAmount(double value)
         {
+            if (_isDeserializing)
+            {
+                return value;
+            }
+
             if (!StandardDecimalsSet)
             {
                 // The default precision when no standard decimal count has been set.

@@ -97,6 +97,10 @@ namespace Mellelix.DataObjects.Tests
             Assert.Equal(1.235, budget.Period2);
             Assert.Equal(2.47, budget.Total, 10);
 
+            budget.StandardDecimalsSet = false;
+            budget.Period3 = 1.23456;
+            Assert.Equal(1.2346, TestHelpers.RoundTrip(budget).Period3);
+
             budget.Account = null;
             Assert.Null(budget.Account);
         }
@@ -146,6 +150,13 @@ namespace Mellelix.DataObjects.Tests
             staff.Period2 = 1.23456;
             Assert.Equal(1.23, customer.Period2);
             Assert.Equal(1.23, staff.Period2);
+
+            customer.StandardDecimalsSet = false;
+            staff.StandardDecimalsSet = false;
+            customer.Period3 = 1.23456;
+            staff.Period3 = 1.23456;
+            Assert.Equal(1.2346, TestHelpers.RoundTrip(customer).Period3);
+            Assert.Equal(1.2346, TestHelpers.RoundTrip(staff).Period3);
         }
 
         #endregion
