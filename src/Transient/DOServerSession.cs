@@ -32,19 +32,22 @@ namespace Mellelix.DataObjects.Transient
             get
             {
                 //Refresh the Server Sessions
-                DateTime currentDateTime = DateTime.Now;
-                // Expiry is strictly greater than the timeout: with 660 minutes, a session idle
-                // exactly 660 minutes survives and one idle 661 minutes is dropped.
-                var expiredSessions = _userServerSessions.FindAll(x => 
-                    ((currentDateTime - (x.LastActivityDate)).TotalMinutes > TimeoutMinutes));
-
-                foreach (var expiredSession in expiredSessions)
+                lock (_userServerSessions)
                 {
-                    // Removal happens inside the getter, so even a plain read changes the shared
-                    // list.
-                    _userServerSessions.Remove(expiredSession);
+                    DateTime currentDateTime = DateTime.Now;
+                    // Expiry is strictly greater than the timeout: with 660 minutes, a session idle
+                    // exactly 660 minutes survives and one idle 661 minutes is dropped.
+                    var expiredSessions = _userServerSessions.FindAll(x => 
+                        ((currentDateTime - (x.LastActivityDate)).TotalMinutes > TimeoutMinutes));
+
+                    foreach (var expiredSession in expiredSessions)
+                    {
+                        // Removal happens inside the getter, so even a plain read changes the
+                        // shared list.
+                        _userServerSessions.Remove(expiredSession);
+                    }
+                    return _userServerSessions;
                 }
-                return _userServerSessions;
             }
         }
 
@@ -59,7 +62,10 @@ namespace Mellelix.DataObjects.Transient
 
         public static DOUserServerSession GetSession(Guid sessionID)
         {
-            return UserServerSessions.Find(x => x.UserSession.SessionID == sessionID);
+            lock (UserServerSessions)
+            {
+                return UserServerSessions.Find(x => x.UserSession.SessionID == sessionID);
+            }
         }
 
         public static void Validate(Guid sessionID)
@@ -81,19 +87,29 @@ namespace Mellelix.DataObjects.Transient
 
         public static int CountSessions(Mellelix.CommonUtilities.ApplicationType appType, int databaseKey)
         {
-            // Only sessions still inside the timeout are counted, because the getter prunes first.
-            return UserServerSessions.Count(x => x.AppType == appType && x.UserSession.CurrentDatabase.DatabaseKey == databaseKey);
+            lock (UserServerSessions)
+            {
+                // Only sessions still inside the timeout are counted, because the getter prunes
+                // first.
+                return UserServerSessions.Count(x => x.AppType == appType && x.UserSession.CurrentDatabase.DatabaseKey == databaseKey);
+            }
         }
 
         public static int CountSessionsPOS(int databaseKey)
         {
-            // Sessions without a StaffMember are skipped before IsPOSUser is read.
-            return UserServerSessions.Count(x => x.UserSession.StaffMember != null && x.UserSession.StaffMember.IsPOSUser && x.UserSession.CurrentDatabase.DatabaseKey == databaseKey);
+            lock (UserServerSessions)
+            {
+                // Sessions without a StaffMember are skipped before IsPOSUser is read.
+                return UserServerSessions.Count(x => x.UserSession.StaffMember != null && x.UserSession.StaffMember.IsPOSUser && x.UserSession.CurrentDatabase.DatabaseKey == databaseKey);
+            }
         }
 
         public static int CountSessionsJobManagement(int databaseKey)
         {
-            return UserServerSessions.Count(x => x.UserSession.StaffMember != null && x.UserSession.StaffMember.IsJobManagementUser && x.UserSession.CurrentDatabase.DatabaseKey == databaseKey);
+            lock (UserServerSessions)
+            {
+                return UserServerSessions.Count(x => x.UserSession.StaffMember != null && x.UserSession.StaffMember.IsJobManagementUser && x.UserSession.CurrentDatabase.DatabaseKey == databaseKey);
+            }
         }
 
         /// <summary>
