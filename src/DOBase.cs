@@ -55,6 +55,11 @@ namespace Mellelix.DataObjects
         public static readonly PropertyChangedEventArgs _versionEventArgs = InfObservableHelper.CreateArgs<DOBase>(x => x.Version);
         private string _createdByName;
         public static readonly PropertyChangedEventArgs _createdByNameEventArgs = InfObservableHelper.CreateArgs<DOBase>(x => x.CreatedByName);
+        /// <summary>
+        /// True while the data contract serializer is filling this instance, so a setter can keep
+        /// an incoming value as it was stored.
+        /// </summary>
+        protected bool _isDeserializing;
 
         #endregion
 
@@ -65,6 +70,18 @@ namespace Mellelix.DataObjects
         #endregion
 
         #region Protected Methods
+
+        [OnDeserializing]
+        private void OnDeserializingBase(StreamingContext context)
+        {
+            _isDeserializing = true;
+        }
+
+        [OnDeserialized]
+        private void OnDeserializedBase(StreamingContext context)
+        {
+            _isDeserializing = false;
+        }
 
         protected virtual void NotifyPropertyChanged(PropertyChangedEventArgs args)
         {

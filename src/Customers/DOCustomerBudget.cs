@@ -350,23 +350,6 @@ namespace Mellelix.DataObjects.Customers
         }
 
         /// <summary>
-        /// True while the data contract serializer is filling this instance.
-        /// </summary>
-        private bool _isDeserializing;
-
-        [OnDeserializing]
-        private void OnDeserializingBudget(StreamingContext context)
-        {
-            _isDeserializing = true;
-        }
-
-        [OnDeserialized]
-        private void OnDeserializedBudget(StreamingContext context)
-        {
-            _isDeserializing = false;
-        }
-
-        /// <summary>
         /// Rounds a period amount to the customer's standard decimals, or to four when
         /// StandardDecimalsSet is false. Math.Round with no mode uses banker's rounding, so a
         /// midpoint goes to the even digit: with two decimals 0.125 becomes 0.12. It also throws

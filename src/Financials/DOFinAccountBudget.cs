@@ -641,23 +641,6 @@ namespace Mellelix.DataObjects.Financials
         }
 
         /// <summary>
-        /// True while the data contract serializer is filling this instance.
-        /// </summary>
-        private bool _isDeserializing;
-
-        [OnDeserializing]
-        private void OnDeserializingBudget(StreamingContext context)
-        {
-            _isDeserializing = true;
-        }
-
-        [OnDeserialized]
-        private void OnDeserializedBudget(StreamingContext context)
-        {
-            _isDeserializing = false;
-        }
-
-        /// <summary>
         /// Amounts keep four decimal places until NumberOfStandardDecimals has been assigned, then
         /// use that count. For example, 1.23456 becomes 1.2346 before and 1.23 after it is set to
         /// 2.

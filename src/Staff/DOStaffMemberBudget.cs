@@ -538,23 +538,6 @@ namespace Mellelix.DataObjects.Staff
         #region Private Methods
 
         /// <summary>
-        /// True while the data contract serializer is filling this instance.
-        /// </summary>
-        private bool _isDeserializing;
-
-        [OnDeserializing]
-        private void OnDeserializingBudget(StreamingContext context)
-        {
-            _isDeserializing = true;
-        }
-
-        [OnDeserialized]
-        private void OnDeserializedBudget(StreamingContext context)
-        {
-            _isDeserializing = false;
-        }
-
-        /// <summary>
         /// Math.Round with a digit count uses round-half-to-even. For example, 2.5 at 0 decimals
         /// gives 2, and 3.5 gives 4. A NumberOfStandardDecimals outside 0 to 15 makes Math.Round
         /// throw ArgumentOutOfRangeException, which fails the period setter.
