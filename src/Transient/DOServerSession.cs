@@ -62,7 +62,7 @@ namespace Mellelix.DataObjects.Transient
 
         public static DOUserServerSession GetSession(Guid sessionID)
         {
-            lock (UserServerSessions)
+            lock (_userServerSessions)
             {
                 return UserServerSessions.Find(x => x.UserSession.SessionID == sessionID);
             }
@@ -87,7 +87,7 @@ namespace Mellelix.DataObjects.Transient
 
         public static int CountSessions(Mellelix.CommonUtilities.ApplicationType appType, int databaseKey)
         {
-            lock (UserServerSessions)
+            lock (_userServerSessions)
             {
                 // Only sessions still inside the timeout are counted, because the getter prunes
                 // first.
@@ -97,7 +97,7 @@ namespace Mellelix.DataObjects.Transient
 
         public static int CountSessionsPOS(int databaseKey)
         {
-            lock (UserServerSessions)
+            lock (_userServerSessions)
             {
                 // Sessions without a StaffMember are skipped before IsPOSUser is read.
                 return UserServerSessions.Count(x => x.UserSession.StaffMember != null && x.UserSession.StaffMember.IsPOSUser && x.UserSession.CurrentDatabase.DatabaseKey == databaseKey);
@@ -106,7 +106,7 @@ namespace Mellelix.DataObjects.Transient
 
         public static int CountSessionsJobManagement(int databaseKey)
         {
-            lock (UserServerSessions)
+            lock (_userServerSessions)
             {
                 return UserServerSessions.Count(x => x.UserSession.StaffMember != null && x.UserSession.StaffMember.IsJobManagementUser && x.UserSession.CurrentDatabase.DatabaseKey == databaseKey);
             }
