@@ -316,15 +316,12 @@ namespace Mellelix.DataObjects.Customers
             // before the periods.
             set
             {
-                // Because of this early return, assigning 0 while the field still holds 0 leaves
-                // StandardDecimalsSet false, and periods keep rounding to four places rather than
-                // to whole numbers.
+                // Any assignment, even of the count already held, marks the count as chosen, so
+                // RoundAmount stops using the four-decimal default from then on.
+                StandardDecimalsSet = true;
                 if (_numberOfStandardDecimals == value)
                     return;
                 _numberOfStandardDecimals = value;
-                // Any real change marks the count as chosen, so RoundAmount stops using the
-                // four-decimal default from then on.
-                StandardDecimalsSet = true;
                 NotifyPropertyChanged(_numberOfStandardDecimalsEventArgs);
             }
         }

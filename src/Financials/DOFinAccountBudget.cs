@@ -450,14 +450,12 @@ namespace Mellelix.DataObjects.Financials
             get { return _numberOfStandardDecimals; }
             set
             {
-                // Assigning the value already held returns early. Setting 2 on a new object
-                // therefore leaves StandardDecimalsSet false, and rounding stays at four places.
+                // Any assignment, even of the count already held, marks that an explicit decimal
+                // count now governs RoundAmount for every later period assignment.
+                StandardDecimalsSet = true;
                 if (_numberOfStandardDecimals == value)
                     return;
                 _numberOfStandardDecimals = value;
-                // This marks that an explicit decimal count now governs RoundAmount for every
-                // later period assignment.
-                StandardDecimalsSet = true;
                 NotifyPropertyChanged(_numberOfStandardDecimalsEventArgs);
             }
         }

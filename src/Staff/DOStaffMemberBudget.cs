@@ -483,9 +483,10 @@ namespace Mellelix.DataObjects.Staff
             }
             set
             {
-                // An assignment equal to the current value returns here without setting
-                // StandardDecimalsSet. Assigning 0 to a new instance leaves rounding at 4
-                // decimals, because the field already holds 0.
+                // Any assignment, even of the count already held, turns standard decimals on.
+                // Listeners therefore receive the StandardDecimalsSet notification before this
+                // property's own notification.
+                StandardDecimalsSet = true;
                 if (_numberOfStandardDecimals == value)
                 {
                     return;
@@ -494,9 +495,6 @@ namespace Mellelix.DataObjects.Staff
                 // Changing the decimal count does not re-round periods that are already stored. It
                 // only affects later assignments.
                 _numberOfStandardDecimals = value;
-                // Any real change turns standard decimals on. Listeners therefore receive the
-                // StandardDecimalsSet notification before this property's own notification.
-                StandardDecimalsSet = true;
                 NotifyPropertyChanged(_numberOfStandardDecimalsEventArgs);
             }
         }

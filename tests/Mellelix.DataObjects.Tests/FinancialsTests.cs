@@ -159,6 +159,18 @@ namespace Mellelix.DataObjects.Tests
             Assert.Equal(1.2346, TestHelpers.RoundTrip(staff).Period3);
         }
 
+        [Fact]
+        public void AssigningTheDecimalsAlreadyHeldStillRoundsToThem()
+        {
+            var customer = new DOCustomerBudget { NumberOfStandardDecimals = 0, Period1 = 1.6 };
+            var staff = new DOStaffMemberBudget { NumberOfStandardDecimals = 0, Period1 = 1.6 };
+            var account = new DOFinAccountBudget { NumberOfStandardDecimals = 2, Period1 = 1.23456 };
+
+            Assert.Equal(2, customer.Period1);
+            Assert.Equal(2, staff.Period1);
+            Assert.Equal(1.23, account.Period1);
+        }
+
         #endregion
 
         #region Bank statement lines and import rules
