@@ -56,11 +56,11 @@ namespace Mellelix.DataObjects.Transient
         [DataMember]
         public string PhysicalDatabaseName { private set; get; }
 
-        public int CompoundKey
+        public long CompoundKey
         {
-            // The keys are summed, so different pairs can collide, e.g. service 1 with database 2
-            // and service 2 with database 1 both give 3.
-            get { return this.ServiceKey + this.DatabaseKey; }
+            // The service key fills the high 32 bits and the database key the low 32, so each pair
+            // of keys gives its own value.
+            get { return ((long)this.ServiceKey << 32) | (uint)this.DatabaseKey; }
         }
 
         public string DisplayName

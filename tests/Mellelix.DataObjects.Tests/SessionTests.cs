@@ -127,7 +127,8 @@ namespace Mellelix.DataObjects.Tests
 
             Assert.Equal("Main - Acme", main.DisplayName);
             Assert.Equal("Beta", plain.DisplayName);
-            Assert.Equal(12, main.CompoundKey);
+            Assert.Equal((10L << 32) + 2, main.CompoundKey);
+            Assert.NotEqual(new DODatabase("A", 2, "A") { ServiceKey = 1 }.CompoundKey, new DODatabase("B", 1, "B") { ServiceKey = 2 }.CompoundKey);
 
             var list = new List<DODatabase> { main, plain, archive };
             list.Sort(new DatabaseDisplayNameComparer());
